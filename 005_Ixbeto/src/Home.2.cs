@@ -5,7 +5,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlServerCe;
 using Radiator;
-using Unit;
+using Units;
 using AirProperties;
 using Ixbeto;
 
