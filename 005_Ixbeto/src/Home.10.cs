@@ -680,6 +680,7 @@ namespace Ixbeto
                             }
                             cnn4.Close();
                         }
+                        this.Close();
                     }
                     else
                         if (dialogResult == DialogResult.No)
@@ -966,6 +967,7 @@ namespace Ixbeto
                                 }
                                 cnn4.Close();
                             }
+                            this.Close();
                         }
                 }
             }
@@ -1256,6 +1258,7 @@ namespace Ixbeto
                     }
                     cnn4.Close();
                 }
+                this.Close();
             }
         }
     }
