@@ -2013,7 +2013,6 @@ namespace Ixbeto
 															// have been converted to display units and rounded.
 															var DeltaTAT_COOLINGAIR = RadiatorObj.OperatingPointCoolingAirOffTemperature - RadiatorObj.CoolingAirOnTemperature;
 															UnitsObj.CoolingAirTemperature_Result = DeltaTAT_COOLINGAIR;
-															DeltaTAT_COOLINGAIR = UnitsObj.CoolingAirTemperature_Unit_();
 															DeltaTAT_COOLINGAIR = UnitsObj.CoolingAirTemperature_DecimalPlace_();
 															UnitsObj.CoolingAirVelocity_Result = RadiatorObj.OperatingPointCoolingAirVelocity;
 															RadiatorObj.OperatingPointCoolingAirVelocity = UnitsObj.CoolingAirVelocity_Unit_();
@@ -2039,7 +2038,6 @@ namespace Ixbeto
 															// it is positive when the coolant is cooled.
 															var DeltaTAT_COOLANT = RadiatorObj.CoolantInletTemperature - RadiatorObj.OperatingPointCoolantOutletTemperature;
 															UnitsObj.CoolantTemperature_Result = DeltaTAT_COOLANT;
-															DeltaTAT_COOLANT = UnitsObj.CoolantTemperature_Unit_();
 															DeltaTAT_COOLANT = UnitsObj.CoolantTemperature_DecimalPlace_();
 															UnitsObj.CoolantVelocity_Result = RadiatorObj.CoolantVelocity;
 															RadiatorObj.CoolantVelocity = UnitsObj.CoolantVelocity_Unit_();
