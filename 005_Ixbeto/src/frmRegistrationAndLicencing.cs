@@ -57,18 +57,12 @@ namespace Ixbeto
         }
 
         /// <summary>
-        /// Starts the 30-day trial on a row that was never registered, in one update of the row the
-        /// program keeps its dates in. Both dates are today's date without a time, so the check
+        /// Starts the 30-day trial on a row that was never registered (the button is enabled only
+        /// then), in one update of the row the program keeps its dates in. Both dates are today's date without a time, so the check
         /// that the clock was not set back passes on the same day.
         /// </summary>
         private void btnRegister_Click(object sender, EventArgs e)
         {
-            if (LicenceKey().Rows[0].ItemArray[9].ToString() != "")
-            {
-                MessageBox.Show("Registration has already been completed.", "Error Code: RL-01", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                return;
-            }
-
             AppDomain.CurrentDomain.SetData("DataDirectory", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
             SqlCeConnection con = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
             con.Open();
@@ -92,11 +86,11 @@ namespace Ixbeto
         {
             if (String.IsNullOrWhiteSpace(txtLicenceKey.Text))
             {
-                MessageBox.Show("Please enter a Licence Key.", "Error Code: RL-02", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Please enter a Licence Key.", "Error Code: RL-01", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                MessageBox.Show("The Licence Key could not be validated. Please contact Dalbevik Limited to purchase a Licence Key.", "Error Code: RL-03", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("The Licence Key could not be validated. Please contact Dalbevik Limited to purchase a Licence Key.", "Error Code: RL-02", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
