@@ -155,6 +155,29 @@ namespace Ixbeto.Tests
             return this;
         }
 
+        /// <summary>Answers a file dialog with the given path, as a user types it and saves.</summary>
+        public Dialogs OnFileDialog(string path)
+        {
+            fileDialog = f =>
+            {
+                // The file-name box is the plain combo left empty; the other one holds the filter.
+                Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+                Controls(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            return this;
+        }
+
+        private Action<Form> fileDialog;
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Controls(c)) yield return d;
+            }
+        }
+
         private void Answer()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -164,6 +187,8 @@ namespace Ixbeto.Tests
                 Captions.Add(f.Text);
                 if (f.GetType().Name == "MessageBoxForm")
                     f.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                else if (fileDialog != null && f.GetType().Name == "DialogForm")
+                    f.BeginInvoke(fileDialog, f);
                 else if (handlers.TryGetValue(f.GetType(), out Action<Form> handler))
                     // Posted, so the tick ends first and can answer the message boxes the
                     // handler's clicks open.
@@ -173,10 +198,16 @@ namespace Ixbeto.Tests
             }
         }
 
+        /// <summary>
+        /// Also disposes the dialogs it saw, here on the forms' thread: Mono's finalizer would
+        /// otherwise dispose them later on its own thread and lay out their owner from there.
+        /// </summary>
         public void Dispose()
         {
             timer.Stop();
             timer.Dispose();
+            foreach (Form f in seen)
+                if (f.GetType().Name != "DialogForm") f.Dispose();
         }
     }
 }

@@ -60,7 +60,14 @@ namespace Microsoft.Office.Interop.Excel
             int rows = Values.Keys.Select(k => k.Row).DefaultIfEmpty(0).Max();
             int columns = Values.Keys.Select(k => k.Column).DefaultIfEmpty(0).Max();
             File.WriteAllLines(Filename.ToString(), Enumerable.Range(1, rows).Select(r =>
-                string.Join("\t", Enumerable.Range(1, columns).Select(c => Values.TryGetValue((r, c), out object v) ? v.ToString() : ""))));
+                string.Join("\t", Enumerable.Range(1, columns).Select(c => Values.TryGetValue((r, c), out object v) ? Text(v.ToString()) : ""))));
+        }
+
+        // A cell holding a tab, a line break or a quote is quoted, its quotes doubled, as Excel
+        // writes tab-delimited text.
+        private static string Text(string value)
+        {
+            return value.IndexOfAny(new[] { '\t', '\r', '\n', '"' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
     }
 
