@@ -653,7 +653,7 @@ namespace Ixbeto
             this.splitContainer1.Panel2.Controls.Add(this.pnlRating);
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Size = new System.Drawing.Size(1266, 649);
-            this.splitContainer1.SplitterDistance = 440;
+            this.splitContainer1.SplitterDistance = 480;
             this.splitContainer1.TabIndex = 0;
             // 
             // gbCoreType
