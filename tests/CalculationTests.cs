@@ -87,12 +87,11 @@ namespace Ixbeto.Tests
                 var op = Ui.Get<DataGridView>(home, "dgvOperatingPointData");
                 double air = Number(op, 5, 1), coolant = Number(op, 15, 1);
 
-                Ui.Get<ComboBox>(home, "cmbCoolantInletTemperatureUnit").SelectedItem = "°C";
-                Ui.Get<ComboBox>(home, "cmbAirOnTemperatureUnit").SelectedItem = "°C";
                 using (new Dialogs().On<frmUnits>(f => { f.cmbDefaultUnit.SelectedIndex = 1; Ui.Click(f, "btnOK"); }))
                 {
                     Ui.Click(home, "btnSettings_Units");
                 }
+                // The same input, entered in the units the Imperial system preselected over it.
                 Ui.Get<ComboBox>(home, "cmbCoolantInletTemperatureUnit").SelectedItem = "°C";
                 Ui.Get<ComboBox>(home, "cmbAirOnTemperatureUnit").SelectedItem = "°C";
                 Ui.Get<ComboBox>(home, "cmbAmbientPressureUnit").SelectedItem = "kPa";
