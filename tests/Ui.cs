@@ -47,6 +47,9 @@ namespace Ixbeto.Tests
 
         private static void Fresh()
         {
+            // The data folder is deleted before each test: never the user's own.
+            if (Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") == null)
+                throw new InvalidOperationException("Run the tests with XDG_CONFIG_HOME set to a fresh folder, as the README does.");
             if (Directory.Exists(DataFolder)) Directory.Delete(DataFolder, true);
             Properties.Settings.Default.Unit = 0;
             Properties.Settings.Default.Save();
