@@ -19,7 +19,7 @@ namespace Ixbeto
             InitializeComponent();
         }
 
-        private DataTable LicenceKey()
+        private void frmRegistrationAndLicencing_Load(object sender, EventArgs e)
         {
             AppDomain.CurrentDomain.SetData("DataDirectory", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
             SqlCeConnection con = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
@@ -30,12 +30,7 @@ namespace Ixbeto
             DataTable dt = new DataTable();
             da.Fill(dt);
             con.Close();
-            return dt;
-        }
 
-        private void frmRegistrationAndLicencing_Load(object sender, EventArgs e)
-        {
-            DataTable dt = LicenceKey();
             string trial = dt.Rows[0].ItemArray[9].ToString();
 
             if (trial == "")

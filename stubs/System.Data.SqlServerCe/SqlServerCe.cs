@@ -15,8 +15,7 @@ namespace System.Data.SqlServerCe
         // the program sets, and the Windows separators become this platform's.
         public SqlCeConnection(string connectionString)
         {
-            string cs = connectionString.Replace("|DataDirectory|", Convert.ToString(AppDomain.CurrentDomain.GetData("DataDirectory")) + "\\");
-            cs = cs.Replace('\\', Path.DirectorySeparatorChar).Replace("" + Path.DirectorySeparatorChar + Path.DirectorySeparatorChar, "" + Path.DirectorySeparatorChar);
+            string cs = connectionString.Replace("|DataDirectory|", Convert.ToString(AppDomain.CurrentDomain.GetData("DataDirectory"))).Replace('\\', Path.DirectorySeparatorChar);
             Inner = new SqliteConnection(cs + ";Version=3");
         }
 
