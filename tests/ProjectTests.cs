@@ -1,3 +1,5 @@
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -83,6 +85,33 @@ namespace Ixbeto.Tests
                 Assert.Equal(6, Combo(home, "cmbOperatingPoint").SelectedIndex);
                 Assert.Equal("20", Text(home, "txtOperatingPoint").Text);
                 Assert.Equal("kW", Combo(home, "cmbOperatingPoint_HeatRejection").SelectedItem);
+            });
+        }
+
+        [Fact]
+        public void Every_save_refuses_to_rename_a_project_to_another_stored_name()
+        {
+            Ui.Run(() =>
+            {
+                Ui.ExampleLibrary();
+                var home = Ui.ShowHome();
+                Fill(home, "Truck");
+                Save(home, "btnSave");
+                using (new Dialogs(DialogResult.No)) Ui.Click(home, "btnNew");
+                Fill(home, "Bus");
+                Save(home, "btnSave");
+
+                Text(home, "txtNewProjectName").Text = "truck";
+                foreach (string button in new[] { "btnSave", "btnFile_Save", "btnOpen", "btnFile_Open", "btnNew", "btnFile_New", "btnFile_Exit", "" })
+                {
+                    using (var dialogs = new Dialogs(DialogResult.Yes))
+                    {
+                        if (button == "") home.Close(); else Ui.Click(home, button);
+                        Assert.Equal("Error Code: PR-02", dialogs.Captions.Last());
+                    }
+                }
+                Assert.False(home.IsDisposed);
+                Assert.Equal(new object[] { "Truck", "Bus" }, Ui.Query("SELECT ProjectName FROM [Project]").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
             });
         }
 

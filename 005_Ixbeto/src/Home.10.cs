@@ -219,6 +219,19 @@ namespace Ixbeto
                                     {
                                         cnn.Open();
 
+                                        // A new name that another project already has is refused, as on the insert path.
+                                        using (SqlCeCommand CheckNameCommand = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", cnn))
+                                        {
+                                            CheckNameCommand.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                                            CheckNameCommand.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                                            if (Convert.ToInt32(CheckNameCommand.ExecuteScalar()) != 0)
+                                            {
+                                                MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02",
+                                                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                                return;
+                                            }
+                                        }
+
                                         using (SqlCeCommand cmdSave = new SqlCeCommand("UPDATE [Project] SET ProjectName = @ProjectName, Notes = @Notes, CoreHeight = @CoreHeight, CoreHeightUnit = @CoreHeightUnit, CoreWidth = @CoreWidth, CoreWidthUnit = @CoreWidthUnit, " +
                                             "NumberOfPasses = @NumberOfPasses, Core = @Core, CoolantFluid = @CoolantFluid, CoolantInletTemperature = @CoolantInletTemperature, CoolantInletTemperatureUnit = @CoolantInletTemperatureUnit, " +
                                                 "CoolantFlowRateType = @CoolantFlowRateType, CoolantFlowRate = @CoolantFlowRate, CoolantFlowRateUnit = @CoolantFlowRateUnit, AmbientPressure = @AmbientPressure, AmbientPressureUnit = @AmbientPressureUnit, " +

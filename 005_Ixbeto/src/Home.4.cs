@@ -48,8 +48,7 @@ namespace Ixbeto
                     // The value is a column value from the matching row rather than a row count.
                     int count = Convert.ToInt32(cmdQuery.ExecuteScalar());
 
-                    // Only the insert path checks for an existing name. The update path below sets
-                    // ProjectName without this check.
+                    // The update path below runs the same check, leaving out the project's own row.
                     if (count == 0)
                     {
 
@@ -200,8 +199,7 @@ namespace Ixbeto
                     else
                     {
                         MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // Returning here leaves myConn open; the Close call after this block runs
-                        // only on the success path.
+                        myConn.Close();
                         return;
                     }
 
@@ -227,6 +225,17 @@ namespace Ixbeto
                         SqlCeConnection myConn = new SqlCeConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
 
                         myConn.Open();
+
+                        // A new name that another project already has is refused, as on the insert path.
+                        SqlCeCommand cmdQuery = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", myConn);
+                        cmdQuery.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                        cmdQuery.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                        if (Convert.ToInt32(cmdQuery.ExecuteScalar()) != 0)
+                        {
+                            MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            myConn.Close();
+                            return;
+                        }
 
                         // The WHERE clause finds the row by its old name, and the SET clause may
                         // rename it to txtNewProjectName. If no row has the old name, the command

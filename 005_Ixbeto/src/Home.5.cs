@@ -171,9 +171,19 @@ namespace Ixbeto
 
                     // Open sql connection.
                     SqlCeConnection cn = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
-                    // The update path runs no existence check. It changes whatever row matches the
-                    // old name, and none if that row is gone.
+                    // It changes whatever row matches the old name, and none if that row is gone.
                     cn.Open();
+
+                    // A new name that another project already has is refused, as on the insert path.
+                    SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", cn);
+                    cmd.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                    cmd.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                    if (Convert.ToInt32(cmd.ExecuteScalar()) != 0)
+                    {
+                        MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        cn.Close();
+                        return;
+                    }
                     
                     // The row is found by @UpdatedProjectName, which holds the old name, while
                     // ProjectName is set to the new name. A single Save can therefore rename the

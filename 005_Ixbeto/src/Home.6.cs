@@ -86,8 +86,8 @@ namespace Ixbeto
                     if (table.Rows[0].ItemArray[19].ToString() == "NO") rbOperatingPoint_No.Checked = true;
                     else if (table.Rows[0].ItemArray[19].ToString() == "YES") rbOperatingPoint_Yes.Checked = true;
                     // The operating-point type must be set before its unit. The branch below reads
-                    // SelectedIndex to choose the unit combo.
-                    cmbOperatingPoint.SelectedItem = table.Rows[0].ItemArray[20].ToString();
+                    // SelectedIndex to choose the unit combo. A stored empty type clears it.
+                    cmbOperatingPoint.SelectedIndex = cmbOperatingPoint.Items.IndexOf(table.Rows[0].ItemArray[20].ToString());
                     txtOperatingPoint.Text = table.Rows[0].ItemArray[21].ToString();
                     // No type selected (the save code stores "NOT SELECTED" as the unit then)
                     // clears every unit combo, so no stale unit from the previous project remains.
@@ -208,6 +208,7 @@ namespace Ixbeto
                             // The name is taken, so the save stops here and the picker does not
                             // open, which keeps the current form's data on screen.
                             MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            connection.Close();
                             return;
                         }
                         connection.Close();
@@ -224,6 +225,16 @@ namespace Ixbeto
                         AppDomain.CurrentDomain.SetData("DataDirectory", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
                         SqlCeConnection connection = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
                         connection.Open();
+                        // A new name that another project already has is refused, as on the insert path.
+                        SqlCeCommand command_checkProjectNameExists = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", connection);
+                        command_checkProjectNameExists.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                        command_checkProjectNameExists.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                        if (Convert.ToInt32(command_checkProjectNameExists.ExecuteScalar()) != 0)
+                        {
+                            MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            connection.Close();
+                            return;
+                        }
                         // WHERE matches the old name while SET may write a new one, so one
                         // statement both renames the record and stores its fields.
                         SqlCeCommand command_updateProject = new SqlCeCommand("UPDATE [Project] SET ProjectName = @ProjectName, Notes = @Notes, CoreHeight = @CoreHeight, CoreHeightUnit = @CoreHeightUnit, CoreWidth = @CoreWidth, CoreWidthUnit = @CoreWidthUnit, NumberOfPasses = @NumberOfPasses, Core = @Core, CoolantFluid = @CoolantFluid, CoolantInletTemperature = @CoolantInletTemperature, CoolantInletTemperatureUnit = @CoolantInletTemperatureUnit, CoolantFlowRateType = @CoolantFlowRateType, CoolantFlowRate = @CoolantFlowRate, CoolantFlowRateUnit = @CoolantFlowRateUnit, AmbientPressure = @AmbientPressure, AmbientPressureUnit = @AmbientPressureUnit, CoolingAirOnTemperature = @CoolingAirOnTemperature, CoolingAirOnTemperatureUnit = @CoolingAirOnTemperatureUnit, CalculateOperatingPoint = @CalculateOperatingPoint, OperatingPointType = @OperatingPointType, OperatingPoint = @OperatingPoint, OperatingPointUnit = @OperatingPointUnit WHERE ProjectName = @UpdatedProjectName", connection);
@@ -320,7 +331,7 @@ namespace Ixbeto
                         if (table.Rows[0].ItemArray[19].ToString() == "NO") rbOperatingPoint_No.Checked = true;
                         else if (table.Rows[0].ItemArray[19].ToString() == "YES") rbOperatingPoint_Yes.Checked = true;
                         // The type is set before the unit, as in the blank-form load.
-                        cmbOperatingPoint.SelectedItem = table.Rows[0].ItemArray[20].ToString();
+                        cmbOperatingPoint.SelectedIndex = cmbOperatingPoint.Items.IndexOf(table.Rows[0].ItemArray[20].ToString());
                         txtOperatingPoint.Text = table.Rows[0].ItemArray[21].ToString();
                         if (cmbOperatingPoint.SelectedIndex == -1)
                         {
@@ -395,7 +406,7 @@ namespace Ixbeto
                         if (table.Rows[0].ItemArray[19].ToString() == "NO") rbOperatingPoint_No.Checked = true;
                         else if (table.Rows[0].ItemArray[19].ToString() == "YES") rbOperatingPoint_Yes.Checked = true;
                         // The type is set before the unit, as in the blank-form load.
-                        cmbOperatingPoint.SelectedItem = table.Rows[0].ItemArray[20].ToString();
+                        cmbOperatingPoint.SelectedIndex = cmbOperatingPoint.Items.IndexOf(table.Rows[0].ItemArray[20].ToString());
                         txtOperatingPoint.Text = table.Rows[0].ItemArray[21].ToString();
                         if (cmbOperatingPoint.SelectedIndex == -1)
                         {

@@ -182,12 +182,10 @@ namespace Ixbeto
                                 }
                                 else
                                 {
-                                    // Because of this return, the Close call below never runs on
-                                    // this path and the connection stays open.
                                     MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Connection.Close();
                                     return;
                                 }
-                                // The connection is only closed when the insert succeeds.
                                 Connection.Close();
                             }
                         }
@@ -208,11 +206,20 @@ namespace Ixbeto
                                     SqlCeConnection Connection = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
                                     Connection.Open();
 
+                                    // A new name that another project already has is refused, as on the insert path.
+                                    SqlCeCommand cmdCount = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", Connection);
+                                    cmdCount.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                                    cmdCount.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                                    if (Convert.ToInt32(cmdCount.ExecuteScalar()) != 0)
+                                    {
+                                        MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        Connection.Close();
+                                        return;
+                                    }
+
                                     // Updates the row stored under the old name, and can rename it
-                                    // to the new name in the same statement. No duplicate check
-                                    // runs first, so renaming onto an existing name is allowed
-                                    // here unless the database itself rejects it. If no row has
-                                    // the old name, nothing is changed and no error is raised.
+                                    // to the new name in the same statement. If no row has the old
+                                    // name, nothing is changed and no error is raised.
                                     SqlCeCommand cmd = new SqlCeCommand("UPDATE [Project] SET ProjectName = @ProjectName, Notes = @Notes, CoreHeight = @CoreHeight, CoreHeightUnit = @CoreHeightUnit, CoreWidth = @CoreWidth, CoreWidthUnit = @CoreWidthUnit, NumberOfPasses = @NumberOfPasses, Core = @Core, CoolantFluid = @CoolantFluid, CoolantInletTemperature = @CoolantInletTemperature, CoolantInletTemperatureUnit = @CoolantInletTemperatureUnit, CoolantFlowRateType = @CoolantFlowRateType, CoolantFlowRate = @CoolantFlowRate, CoolantFlowRateUnit = @CoolantFlowRateUnit, AmbientPressure = @AmbientPressure, AmbientPressureUnit = @AmbientPressureUnit, CoolingAirOnTemperature = @CoolingAirOnTemperature, CoolingAirOnTemperatureUnit = @CoolingAirOnTemperatureUnit, CalculateOperatingPoint = @CalculateOperatingPoint, OperatingPointType = @OperatingPointType, OperatingPoint = @OperatingPoint, OperatingPointUnit = @OperatingPointUnit WHERE ProjectName = @UpdatedProjectName", Connection);
                                     // The parameters are matched to the SQL by name, so adding
                                     // @UpdatedProjectName first does not matter.
@@ -396,9 +403,8 @@ namespace Ixbeto
                                 rbOperatingPoint_Yes.Checked = true;
                             }
                             // The operating-point type is set before its unit so the index picks
-                            // the target combo. A stored "" leaves the index unchanged rather than
-                            // resetting it.
-                            cmbOperatingPoint.SelectedItem = dt.Rows[0].ItemArray[20].ToString();
+                            // the target combo. A stored "" clears it.
+                            cmbOperatingPoint.SelectedIndex = cmbOperatingPoint.Items.IndexOf(dt.Rows[0].ItemArray[20].ToString());
                             txtOperatingPoint.Text = dt.Rows[0].ItemArray[21].ToString();
 
                             // With no type selected, every unit combo is cleared, which discards
@@ -525,7 +531,7 @@ namespace Ixbeto
                             }
                             // The type goes before its unit for the same reason. Index 3 has no
                             // unit combo, so nothing is loaded for it.
-                            cmbOperatingPoint.SelectedItem = dt.Rows[0].ItemArray[20].ToString();
+                            cmbOperatingPoint.SelectedIndex = cmbOperatingPoint.Items.IndexOf(dt.Rows[0].ItemArray[20].ToString());
                             txtOperatingPoint.Text = dt.Rows[0].ItemArray[21].ToString();
 
                             // No type selected clears every unit combo, so the stored "NOT
@@ -652,7 +658,7 @@ namespace Ixbeto
                     }
                     // The type must be set before its unit. Index 3 deliberately has no unit
                     // branch.
-                    cmbOperatingPoint.SelectedItem = dt.Rows[0].ItemArray[20].ToString();
+                    cmbOperatingPoint.SelectedIndex = cmbOperatingPoint.Items.IndexOf(dt.Rows[0].ItemArray[20].ToString());
                     txtOperatingPoint.Text = dt.Rows[0].ItemArray[21].ToString();
 
                     // With no type selected, all unit combos are cleared and the stored "NOT

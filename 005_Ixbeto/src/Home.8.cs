@@ -180,6 +180,7 @@ namespace Ixbeto
                             // Returning here leaves the form unchanged, so the user can rename the
                             // project and press New again.
                             MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            myCeConnection.Close();
                             return;
                         }
                         myCeConnection.Close();
@@ -201,6 +202,17 @@ namespace Ixbeto
                         SqlCeConnection myCeConnection = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
                         myCeConnection.Open();
                         SqlCeCommand myCeCommand;
+
+                        // A new name that another project already has is refused, as on the insert path.
+                        myCeCommand = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", myCeConnection);
+                        myCeCommand.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                        myCeCommand.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                        if (Convert.ToInt32(myCeCommand.ExecuteScalar()) != 0)
+                        {
+                            MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            myCeConnection.Close();
+                            return;
+                        }
 
                         // Store the record
                         {

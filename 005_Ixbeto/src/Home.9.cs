@@ -157,6 +157,7 @@ namespace Ixbeto
                                 // contents so the user can pick another name.
                                 MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // Returning here also skips the reset below.
+                                myConnection.Close();
                                 return;
                             }
 
@@ -179,6 +180,17 @@ namespace Ixbeto
                             SqlCeConnection myConnection = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
 
                             myConnection.Open();
+
+                            // A new name that another project already has is refused, as on the insert path.
+                            SqlCeCommand myCommand = new SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", myConnection);
+                            myCommand.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                            myCommand.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                            if (Convert.ToInt32(myCommand.ExecuteScalar()) != 0)
+                            {
+                                MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                myConnection.Close();
+                                return;
+                            }
 
                             SqlCeCommand myCommand2 = new SqlCeCommand("UPDATE [Project] SET ProjectName = @ProjectName, Notes = @Notes, CoreHeight = @CoreHeight, CoreHeightUnit = @CoreHeightUnit, CoreWidth = @CoreWidth, CoreWidthUnit = @CoreWidthUnit, NumberOfPasses = @NumberOfPasses, Core = @Core, CoolantFluid = @CoolantFluid, CoolantInletTemperature = @CoolantInletTemperature, CoolantInletTemperatureUnit = @CoolantInletTemperatureUnit, CoolantFlowRateType = @CoolantFlowRateType, CoolantFlowRate = @CoolantFlowRate, CoolantFlowRateUnit = @CoolantFlowRateUnit, AmbientPressure = @AmbientPressure, AmbientPressureUnit = @AmbientPressureUnit, CoolingAirOnTemperature = @CoolingAirOnTemperature, CoolingAirOnTemperatureUnit = @CoolingAirOnTemperatureUnit, CalculateOperatingPoint = @CalculateOperatingPoint, OperatingPointType = @OperatingPointType, OperatingPoint = @OperatingPoint, OperatingPointUnit = @OperatingPointUnit WHERE ProjectName = @UpdatedProjectName", myConnection);
 

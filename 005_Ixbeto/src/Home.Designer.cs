@@ -102,6 +102,16 @@ namespace Ixbeto {
                             System.Data.SqlServerCe.SqlCeConnection myConnection = new System.Data.SqlServerCe.SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
                             myConnection.Open();
 
+                            System.Data.SqlServerCe.SqlCeCommand myCommand = new System.Data.SqlServerCe.SqlCeCommand("SELECT * FROM [Project] where ProjectName = @ProjectName AND ProjectName <> @UpdatedProjectName", myConnection);
+                            myCommand.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
+                            myCommand.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
+                            if (Convert.ToInt32(myCommand.ExecuteScalar()) != 0) {
+                                MessageBox.Show("Project Name already exists in the Library.", "Error Code: PR-02", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                e.Cancel = true;
+                                myConnection.Close();
+                                return;
+                            }
+
                             System.Data.SqlServerCe.SqlCeCommand myCommand1 = new System.Data.SqlServerCe.SqlCeCommand("UPDATE [Project] SET ProjectName = @ProjectName, Notes = @Notes, CoreHeight = @CoreHeight, CoreHeightUnit = @CoreHeightUnit, CoreWidth = @CoreWidth, CoreWidthUnit = @CoreWidthUnit, NumberOfPasses = @NumberOfPasses, Core = @Core, CoolantFluid = @CoolantFluid, CoolantInletTemperature = @CoolantInletTemperature, CoolantInletTemperatureUnit = @CoolantInletTemperatureUnit, CoolantFlowRateType = @CoolantFlowRateType, CoolantFlowRate = @CoolantFlowRate, CoolantFlowRateUnit = @CoolantFlowRateUnit, AmbientPressure = @AmbientPressure, AmbientPressureUnit = @AmbientPressureUnit, CoolingAirOnTemperature = @CoolingAirOnTemperature, CoolingAirOnTemperatureUnit = @CoolingAirOnTemperatureUnit, CalculateOperatingPoint = @CalculateOperatingPoint, OperatingPointType = @OperatingPointType, OperatingPoint = @OperatingPoint, OperatingPointUnit = @OperatingPointUnit WHERE ProjectName = @UpdatedProjectName", myConnection);
                             myCommand1.Parameters.AddWithValue("@UpdatedProjectName", txtOldProjectName.Text);
                             myCommand1.Parameters.AddWithValue("@ProjectName", txtNewProjectName.Text);
