@@ -17,7 +17,7 @@ namespace Ixbeto.Tests
             {
                 Ui.ExampleLibrary();
                 var home = Ui.ShowHome();
-                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK).On<frmMaterial>(f =>
+                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK).On<frmMaterial>(f =>
                 {
                     Set(f, "txtDensity", "8890"); Set(f, "txtThermalConductivity", "388"); Set(f, "txtAbsoluteRoughness", "0.0015");
                     Ui.Click(f, "btnAdd");
@@ -33,6 +33,11 @@ namespace Ixbeto.Tests
                     Assert.Equal("Aluminium 3003", Value("SELECT TubeMaterial FROM [Tube]"));
                     Assert.Equal("Aluminium 3003", Value("SELECT FinMaterial FROM [Fin]"));
 
+                    // A rename onto another material's name is refused, as Add refuses it.
+                    Pick(f, "cmbMaterial", "Copper");
+                    Set(f, "txtMaterial", "aluminium 3003");
+                    Ui.Click(f, "btnEdit");
+
                     Pick(f, "cmbMaterial", "Aluminium 3003");
                     Ui.Click(f, "btnDelete");
                     Assert.Equal(new object[] { "Copper" }, Ui.Get<ComboBox>(f, "cmbMaterial").Items.Cast<object>().ToArray());
@@ -40,7 +45,7 @@ namespace Ixbeto.Tests
                 }))
                 {
                     Ui.Click(home, "btnMaterials");
-                    Assert.Equal(new[] { "Materials", "Error Code: MT-02", "Error Code: MT-06", "Confirmation", "Confirmation", "Confirmation", "Confirmation" }, dialogs.Captions);
+                    Assert.Equal(new[] { "Materials", "Error Code: MT-02", "Error Code: MT-06", "Confirmation", "Confirmation", "Error Code: MT-09", "Confirmation", "Confirmation" }, dialogs.Captions);
                 }
                 Assert.Equal("8890", Value("SELECT Density FROM [Material]"));
                 Assert.Equal("", Value("SELECT TubeMaterial FROM [Tube]"));
@@ -55,7 +60,7 @@ namespace Ixbeto.Tests
             {
                 Ui.ExampleLibrary();
                 var home = Ui.ShowHome();
-                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK).On<frmTube>(f =>
+                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK).On<frmTube>(f =>
                 {
                     Set(f, "txtTube", "T20x2"); Pick(f, "cmbTubeMaterial", "Aluminium"); Pick(f, "cmbTubeType", "Dimpled");
                     Set(f, "txtTubeWidth", "20"); Set(f, "txtTubeHeight", "2"); Set(f, "txtTubeThickness", "0.3");
@@ -67,13 +72,17 @@ namespace Ixbeto.Tests
                     Ui.Click(f, "btnEdit");
                     Assert.Equal("T16x2 long", Value("SELECT Tube FROM [Core]"));
 
+                    Pick(f, "cmbTube", "T20x2");
+                    Set(f, "txtTube", "t16x2 long");
+                    Ui.Click(f, "btnEdit");
+
                     Pick(f, "cmbTube", "T16x2 long");
                     Ui.Click(f, "btnDelete");
                     f.Close();
                 }))
                 {
                     Ui.Click(home, "btnTubes");
-                    Assert.Equal(new[] { "Tubes", "Confirmation", "Confirmation", "Confirmation", "Confirmation" }, dialogs.Captions);
+                    Assert.Equal(new[] { "Tubes", "Confirmation", "Confirmation", "Error Code: TB-17", "Confirmation", "Confirmation" }, dialogs.Captions);
                 }
                 Assert.Equal("T20x2", Value("SELECT Tube FROM [Tube]"));
                 Assert.Equal("Dimpled", Value("SELECT TubeType FROM [Tube]"));
@@ -88,7 +97,7 @@ namespace Ixbeto.Tests
             {
                 Ui.ExampleLibrary();
                 var home = Ui.ShowHome();
-                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK).On<frmFin>(f =>
+                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK).On<frmFin>(f =>
                 {
                     Set(f, "txtFin", "F10x1.5"); Pick(f, "cmbFinMaterial", "Aluminium"); Pick(f, "cmbFinType", "Louvered");
                     Set(f, "txtFinHeight", "10"); Set(f, "txtFinLength", "10"); Set(f, "txtFinPitch", "1.5"); Set(f, "txtFinThickness", "0.08");
@@ -100,6 +109,9 @@ namespace Ixbeto.Tests
                     Assert.Equal("-0.45", Ui.Get<TextBox>(f, "txtJb").Text);
                     Set(f, "txtFinPitch", "1.2");
                     Ui.Click(f, "btnEdit");
+                    Pick(f, "cmbFin", "F10x1.5");
+                    Set(f, "txtFin", "f8x2");
+                    Ui.Click(f, "btnEdit");
 
                     Pick(f, "cmbFin", "F8x2");
                     Ui.Click(f, "btnDelete");
@@ -107,10 +119,11 @@ namespace Ixbeto.Tests
                 }))
                 {
                     Ui.Click(home, "btnFins");
-                    Assert.Equal(new[] { "Fins", "Confirmation", "Confirmation", "Confirmation", "Confirmation" }, dialogs.Captions);
+                    Assert.Equal(new[] { "Fins", "Confirmation", "Confirmation", "Error Code: FN-39", "Confirmation", "Confirmation" }, dialogs.Captions);
                 }
                 var fin = Ui.Query("SELECT * FROM [Fin]").Rows;
                 Assert.Equal(1, fin.Count);
+                Assert.Equal("F10x1.5", fin[0]["Fin"]);
                 Assert.Equal("1.2", fin[0]["FinPitch"].ToString());
                 Assert.Equal("Power Fit", fin[0]["JValueCurveFitEquation"]);
                 Assert.Equal("0", fin[0]["Jc"].ToString());
@@ -127,14 +140,19 @@ namespace Ixbeto.Tests
                 var home = Ui.ShowHome();
                 var cores = Ui.Get<ComboBox>(home, "cmbCore");
                 cores.SelectedItem = "C500";
-                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK).On<frmCore>(f =>
+                using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK).On<frmCore>(f =>
                 {
                     Set(f, "txtCore", "C600"); Pick(f, "cmbFin", "F8x2"); Pick(f, "cmbTube", "T16x2");
-                    Set(f, "txtNumberOfTubeRows", "2"); Set(f, "txtCoreDepth", "32"); Set(f, "txtJCorrectionFactor", "1"); Set(f, "txtFCorrectionFactor", "1");
+                    Set(f, "txtNumberOfTubeRows", "40000"); Set(f, "txtCoreDepth", "32"); Set(f, "txtJCorrectionFactor", "1"); Set(f, "txtFCorrectionFactor", "1");
+                    Ui.Click(f, "btnAdd");
+                    Set(f, "txtNumberOfTubeRows", "2");
                     Ui.Click(f, "btnAdd");
 
                     Pick(f, "cmbCore", "C600");
                     Set(f, "txtCore", "C600 twin");
+                    Ui.Click(f, "btnEdit");
+                    Pick(f, "cmbCore", "C600 twin");
+                    Set(f, "txtCore", "c500");
                     Ui.Click(f, "btnEdit");
 
                     Pick(f, "cmbCore", "C500");
@@ -143,7 +161,7 @@ namespace Ixbeto.Tests
                 }))
                 {
                     Ui.Click(home, "btnCores");
-                    Assert.Equal(new[] { "Cores", "Confirmation", "Confirmation", "Confirmation", "Confirmation", "Error Code: PR-49" }, dialogs.Captions);
+                    Assert.Equal(new[] { "Cores", "Error Code: CR-09", "Confirmation", "Confirmation", "Error Code: CR-13", "Confirmation", "Confirmation", "Error Code: PR-49" }, dialogs.Captions);
                 }
                 Assert.Equal(new object[] { "C600 twin" }, cores.Items.Cast<object>().ToArray());
                 Assert.Equal(-1, cores.SelectedIndex);
@@ -165,6 +183,8 @@ namespace Ixbeto.Tests
                     Assert.Equal(166, grid.RowCount);
                     Assert.Equal("-15", Ui.Cell(grid, 0, 0));
                     Assert.Equal("150", Ui.Cell(grid, 165, 0));
+                    Set(f, "txtAmbientPressure", "");
+                    Ui.Click(f, "btnCalculate");
 
                     Ui.Get<ComboBox>(f, "cmbFluid").SelectedIndex = 1;
                     Ui.Get<RadioButton>(f, "rbAtTemperature").Checked = true;
@@ -177,7 +197,7 @@ namespace Ixbeto.Tests
                 }))
                 {
                     Ui.Click(home, "thermophysicalPropertiesToolStripMenuItem");
-                    Assert.Equal(new[] { "Fluid Properties" }, dialogs.Captions);
+                    Assert.Equal(new[] { "Fluid Properties", "Error Code: FP-03" }, dialogs.Captions);
                 }
             });
         }

@@ -266,6 +266,7 @@ namespace Ixbeto
 						if (string.IsNullOrWhiteSpace(dt.Rows[0].ItemArray[2].ToString()))
 						{
 							MessageBox.Show("Core data within the Library is incomplete.\n\nPlease select a Fin for the Core.", "Error Code: PR-11", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							cnCore.Close();
 						}
 						else
 						{
@@ -273,6 +274,7 @@ namespace Ixbeto
 							if (string.IsNullOrWhiteSpace(dt.Rows[0].ItemArray[3].ToString()))
 							{
 								MessageBox.Show("Core data within the Library is incomplete.\n\nPlease select a Tube for the Core.", "Error Code: PR-12", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+								cnCore.Close();
 							}
 							else
 							{
@@ -300,6 +302,7 @@ namespace Ixbeto
 								if (string.IsNullOrWhiteSpace(dtFin.Rows[0].ItemArray[2].ToString()))
 								{
 									MessageBox.Show("Fin data within the Library is incomplete.\n\nPlease select a Material for the Fin.", "Error Code: PR-13", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+									cnFin.Close();
 								}
 								else
 								{
@@ -359,6 +362,7 @@ namespace Ixbeto
 									if (string.IsNullOrWhiteSpace(dtTube.Rows[0].ItemArray[2].ToString()))
 									{
 										MessageBox.Show("Tube data within the Library is incomplete.\n\nPlease select a Material for the Tube.", "Error Code: PR-14", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+										cnTube.Close();
 									}
 									else
 									{

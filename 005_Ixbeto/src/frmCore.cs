@@ -191,14 +191,14 @@ namespace Ixbeto
                                                 // away; the text itself is what gets stored. Tube
                                                 // rows must be a whole number that fits a 16-bit
                                                 // integer. Example: "3" passes, while "3.5" or
-                                                // "three" raises FormatException and shows CR-09.
-                                                // Only FormatException is caught here; text such as
-                                                // "40000" raises OverflowException instead.
+                                                // "three" raises FormatException and "40000"
+                                                // OverflowException, and both show CR-09.
                                                 number = Convert.ToInt16(txtNumberOfTubeRows.Text);
                                             }
-                                            catch (FormatException)
+                                            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the Number of Tube Rows.", "Error Code: CR-09", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
                                             try
@@ -208,6 +208,7 @@ namespace Ixbeto
                                             catch (FormatException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the Core Depth.", "Error Code: CR-10", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
                                             try
@@ -217,6 +218,7 @@ namespace Ixbeto
                                             catch (FormatException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the J Correction Factor.", "Error Code: CR-11", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
                                             try
@@ -226,6 +228,7 @@ namespace Ixbeto
                                             catch (FormatException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the F Correction Factor.", "Error Code: CR-12", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
 
@@ -317,10 +320,9 @@ namespace Ixbeto
                                                 // A duplicate name leaves the database and the Core
                                                 // flag unchanged.
                                                 MessageBox.Show("Core name already exists in Library.", "Error Code: CR-13", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
-                                            conn.Close();
-
                                             // Marks that the core table changed during this
                                             // session.
                                             Settings.Default.Core = 1;
@@ -333,6 +335,7 @@ namespace Ixbeto
                     }
                 }
             }
+            conn.Close();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -403,9 +406,10 @@ namespace Ixbeto
                                                 // update.
                                                 number = Convert.ToInt16(txtNumberOfTubeRows.Text);
                                             }
-                                            catch (FormatException)
+                                            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the Number of Tube Rows.", "Error Code: CR-09", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
                                             try
@@ -415,6 +419,7 @@ namespace Ixbeto
                                             catch (FormatException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the Core Depth.", "Error Code: CR-10", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
                                             try
@@ -424,6 +429,7 @@ namespace Ixbeto
                                             catch (FormatException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the J Correction Factor.", "Error Code: CR-11", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
                                             try
@@ -433,6 +439,18 @@ namespace Ixbeto
                                             catch (FormatException)
                                             {
                                                 MessageBox.Show("Please enter a numerical value for the F Correction Factor.", "Error Code: CR-12", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
+                                                return;
+                                            }
+
+                                            // A new name that another core already has is refused, as in Add.
+                                            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM [Core] where Core = @Core AND Core <> @UpdatedCore", conn);
+                                            cmd.Parameters.AddWithValue("@Core", txtCore.Text);
+                                            cmd.Parameters.AddWithValue("@UpdatedCore", cmbCore.Text);
+                                            if (Convert.ToInt32(cmd.ExecuteScalar()) != 0)
+                                            {
+                                                MessageBox.Show("Core name already exists in Library.", "Error Code: CR-13", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                conn.Close();
                                                 return;
                                             }
 
@@ -499,7 +517,6 @@ namespace Ixbeto
 
                                             MessageBox.Show("Core has been edited in the Library.", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                                            conn.Close();
                                             // Set only after the update has run and the lists have
                                             // been reloaded.
                                             Settings.Default.Core = 1;
@@ -512,6 +529,7 @@ namespace Ixbeto
                     }
                 }
             }
+            conn.Close();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -588,14 +606,15 @@ namespace Ixbeto
                 }
                 else if (dialogResult == DialogResult.No)
                 {
+                    conn.Close();
                     return;
                 }
 
-                conn.Close();
                 // Reached only after a confirmed delete, because the No answer returns earlier.
                 Settings.Default.Core = 1;
                 Settings.Default.Save();
             }
+            conn.Close();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -496,52 +496,52 @@ namespace Ixbeto
                 // Only FormatException is caught here. Hidden coefficients hold "0" and always
                 // pass.
                 try { double NumCheck1 = Convert.ToDouble(txtFinHeight.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Height.", "Error Code: FN-23", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Height.", "Error Code: FN-23", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck2 = Convert.ToDouble(txtFinLength.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Length.", "Error Code: FN-24", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Length.", "Error Code: FN-24", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck3 = Convert.ToDouble(txtFinPitch.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Pitch.", "Error Code: FN-25", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Pitch.", "Error Code: FN-25", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck4 = Convert.ToDouble(txtFinThickness.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Thickness.", "Error Code: FN-26", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Thickness.", "Error Code: FN-26", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck5 = Convert.ToDouble(txtJa.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ja.", "Error Code: FN-27", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ja.", "Error Code: FN-27", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck6 = Convert.ToDouble(txtJb.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jb.", "Error Code: FN-28", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jb.", "Error Code: FN-28", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck7 = Convert.ToDouble(txtJc.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jc.", "Error Code: FN-29", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jc.", "Error Code: FN-29", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck8 = Convert.ToDouble(txtJd.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jd.", "Error Code: FN-30", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jd.", "Error Code: FN-30", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck9 = Convert.ToDouble(txtJe.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Je.", "Error Code: FN-31", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Je.", "Error Code: FN-31", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck10 = Convert.ToDouble(txtJf.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jf.", "Error Code: FN-32", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jf.", "Error Code: FN-32", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck11 = Convert.ToDouble(txtFa.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fa.", "Error Code: FN-33", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fa.", "Error Code: FN-33", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck12 = Convert.ToDouble(txtFb.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fb.", "Error Code: FN-34", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fb.", "Error Code: FN-34", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck13 = Convert.ToDouble(txtFc.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fc.", "Error Code: FN-35", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fc.", "Error Code: FN-35", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck14 = Convert.ToDouble(txtFd.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fd.", "Error Code: FN-36", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fd.", "Error Code: FN-36", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck15 = Convert.ToDouble(txtFe.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fe.", "Error Code: FN-37", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fe.", "Error Code: FN-37", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck16 = Convert.ToDouble(txtFf.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ff.", "Error Code: FN-38", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ff.", "Error Code: FN-38", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
 
             // The name is checked against the table, not against the items in cmbFin, so rows
@@ -642,10 +642,11 @@ namespace Ixbeto
             else
             {
                 System.Windows.Forms.MessageBox.Show("Fin name already exists in Library.", "Error Code: FN-39", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                connection.Close();
                 return;
             }
-            connection.Close();
             }
+            connection.Close();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -749,54 +750,64 @@ namespace Ixbeto
             else
             {
                 try { double NumCheck1 = Convert.ToDouble(txtFinHeight.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Height.", "Error Code: FN-23", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Height.", "Error Code: FN-23", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck2 = Convert.ToDouble(txtFinLength.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Length.", "Error Code: FN-24", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Length.", "Error Code: FN-24", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck3 = Convert.ToDouble(txtFinPitch.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Pitch.", "Error Code: FN-25", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Pitch.", "Error Code: FN-25", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck4 = Convert.ToDouble(txtFinThickness.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Thickness.", "Error Code: FN-26", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for the Fin Thickness.", "Error Code: FN-26", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck5 = Convert.ToDouble(txtJa.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ja.", "Error Code: FN-27", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ja.", "Error Code: FN-27", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck6 = Convert.ToDouble(txtJb.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jb.", "Error Code: FN-28", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jb.", "Error Code: FN-28", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck7 = Convert.ToDouble(txtJc.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jc.", "Error Code: FN-29", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jc.", "Error Code: FN-29", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck8 = Convert.ToDouble(txtJd.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jd.", "Error Code: FN-30", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jd.", "Error Code: FN-30", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck9 = Convert.ToDouble(txtJe.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Je.", "Error Code: FN-31", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Je.", "Error Code: FN-31", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck10 = Convert.ToDouble(txtJf.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jf.", "Error Code: FN-32", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Jf.", "Error Code: FN-32", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck11 = Convert.ToDouble(txtFa.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fa.", "Error Code: FN-33", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fa.", "Error Code: FN-33", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck12 = Convert.ToDouble(txtFb.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fb.", "Error Code: FN-34", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fb.", "Error Code: FN-34", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck13 = Convert.ToDouble(txtFc.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fc.", "Error Code: FN-35", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fc.", "Error Code: FN-35", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck14 = Convert.ToDouble(txtFd.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fd.", "Error Code: FN-36", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fd.", "Error Code: FN-36", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck15 = Convert.ToDouble(txtFe.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fe.", "Error Code: FN-37", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Fe.", "Error Code: FN-37", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
                 try { double NumCheck16 = Convert.ToDouble(txtFf.Text); }
-                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ff.", "Error Code: FN-38", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); return; }
+                catch (System.FormatException) { System.Windows.Forms.MessageBox.Show("Please enter a numerical value for Ff.", "Error Code: FN-38", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); connection.Close(); return; }
 
-                
+
+                // A new name that another fin already has is refused, as in Add.
+                SqlCeCommand CheckCommand = new SqlCeCommand("SELECT * FROM [Fin] where Fin = @Fin AND Fin <> @UpdatedFin", connection);
+                CheckCommand.Parameters.AddWithValue("@Fin", txtFin.Text);
+                CheckCommand.Parameters.AddWithValue("@UpdatedFin", cmbFin.Text);
+                if (Convert.ToInt32(CheckCommand.ExecuteScalar()) != 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("Fin name already exists in Library.", "Error Code: FN-39", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    connection.Close();
+                    return;
+                }
 
                 // This writes every field, including the name, back to the row selected in cmbFin.
                 // Coefficients hidden by the equation handlers go in as "0".
@@ -989,10 +1000,11 @@ namespace Ixbeto
                 }
                 else if (result == DialogResult.No)
                 {
+                    connection.Close();
                     return;
                 }
-                connection.Close();
             }
+            connection.Close();
         }
     }
 }

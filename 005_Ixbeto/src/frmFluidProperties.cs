@@ -44,20 +44,20 @@ namespace Ixbeto
         {
             // Only air uses ambient pressure. Choosing air restores the 101325 Pa default, and
             // choosing a coolant blanks and disables the field. The temperature box is cleared on
-            // every fluid change.
+            // every fluid change, and stays enabled only for a single temperature.
             if (cmbFluid.SelectedIndex == 0)
             {
                 txtAmbientPressure.Enabled = true;
                 txtAmbientPressure.Text = "101325";
                 txtTemperature.Text = "";
-                txtTemperature.Enabled = true;
+                txtTemperature.Enabled = rbAtTemperature.Checked;
             }
             else
             {
                 txtAmbientPressure.Enabled = false;
                 txtAmbientPressure.Text = "";
                 txtTemperature.Text = "";
-                txtTemperature.Enabled = true;
+                txtTemperature.Enabled = rbAtTemperature.Checked;
             }
         }
         /// <summary>
@@ -78,6 +78,21 @@ namespace Ixbeto
             {
                 if (rbFullRange.Checked)
                 {
+                    // The pressure is checked as in the single-temperature branch below.
+                    if (String.IsNullOrWhiteSpace(txtAmbientPressure.Text))
+                    {
+                        MessageBox.Show("Please enter a value for the Ambient Pressure.", "Error Code: FP-03", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    try
+                    {
+                        air.Pressure = Convert.ToDouble(txtAmbientPressure.Text);
+                    }
+                    catch (FormatException)
+                    {
+                        MessageBox.Show("Please enter a numerical value for the Ambient Pressure.", "Error Code: FP-04", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     // The air range runs in kelvin from 258.15 to 423.15 in steps of 1, which is
                     // 423.15 - 258.15 + 1 = 166 rows (-15 °C to 150 °C). RowCount must equal the
                     // number of loop passes, or Rows[Row] will index past the last row.
@@ -86,8 +101,8 @@ namespace Ixbeto
                     for (double i = 258.15; i <= 423.15; i++)
                     {
                         // The air calculator works in kelvin, and AirOnTemperature is given the
-                        // same value as MeanTemperature. The pressure text is parsed on every
-                        // pass, with no FormatException handling in this branch.
+                        // same value as MeanTemperature. The pressure text, checked above, is
+                        // parsed on every pass.
                         air.MeanTemperature = (double)(i); air.AirOnTemperature = air.MeanTemperature; air.Pressure = Convert.ToDouble(txtAmbientPressure.Text);
                         // Kelvin is converted back to °C for display. For example, 298.15 K shows
                         // as 25.

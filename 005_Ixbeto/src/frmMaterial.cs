@@ -161,8 +161,8 @@ namespace Ixbeto
         }
 
         /// <summary>
-        /// Saves changes to the selected material (MT-10 when none is) and carries a rename into
-        /// the tubes and fins that use it.
+        /// Saves changes to the selected material (MT-10 when none is, MT-09 when the new name is
+        /// another material's) and carries a rename into the tubes and fins that use it.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -179,6 +179,16 @@ namespace Ixbeto
             AppDomain.CurrentDomain.SetData("DataDirectory", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
             SqlCeConnection con = new SqlCeConnection(ConfigurationManager.ConnectionStrings["CS"].ConnectionString);
             con.Open();
+            // A new name that another material already has is refused, as in Add.
+            SqlCeCommand command = new SqlCeCommand("SELECT * FROM [Material] where Material = @Material AND Material <> @UpdatedMaterial", con);
+            command.Parameters.AddWithValue("@Material", txtMaterial.Text);
+            command.Parameters.AddWithValue("@UpdatedMaterial", cmbMaterial.Text);
+            if (Convert.ToInt32(command.ExecuteScalar()) != 0)
+            {
+                MessageBox.Show("Material name already exists in Library.", "Error Code: MT-09", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                con.Close();
+                return;
+            }
             // @UpdatedMaterial is the name the row is stored under now, read before the list is
             // cleared; @Material is the name typed in the box.
             SqlCeCommand command1 = new SqlCeCommand("UPDATE [Material] SET Material = @Material, Density = @Density, ThermalConductivity = @ThermalConductivity, AbsoluteRoughness = @AbsoluteRoughness WHERE Material = @UpdatedMaterial", con);

@@ -167,27 +167,27 @@ namespace Ixbeto
                 try
                 {   dbl = Convert.ToDouble(txtTubeWidth.Text);  }
                 catch(FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Width.", "Error Code: TB-11", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Width.", "Error Code: TB-11", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeHeight.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Height.", "Error Code: TB-12", MessageBoxButtons.OK, MessageBoxIcon.Hand);   return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Height.", "Error Code: TB-12", MessageBoxButtons.OK, MessageBoxIcon.Hand);   con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeThickness.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Thickness.", "Error Code: TB-13", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Thickness.", "Error Code: TB-13", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeWettedPerimeter.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Wetted Perimeter.", "Error Code: TB-14", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Wetted Perimeter.", "Error Code: TB-14", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeOuterPerimeter.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Outer Perimeter.", "Error Code: TB-15", MessageBoxButtons.OK, MessageBoxIcon.Hand);   return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Outer Perimeter.", "Error Code: TB-15", MessageBoxButtons.OK, MessageBoxIcon.Hand);   con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeCrossSectionalArea.Text);    }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Cross-Sectional Area.", "Error Code: TB-16", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Cross-Sectional Area.", "Error Code: TB-16", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 
                 
                 SqlCeCommand command = new SqlCeCommand("SELECT * FROM [Tube] where Tube = @Tube", con);
@@ -258,16 +258,17 @@ namespace Ixbeto
                     // A tube whose name is already in the library is reported with TB-17 and
                     // nothing is inserted.
                     MessageBox.Show("Tube name already exists in Library.", "Error Code: TB-17", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    con.Close();
                     return;
                 }
-                
-                con.Close();
             }
+            
+            con.Close();
         }
 
         /// <summary>
         /// Saves changes to the selected tube and carries any rename into Core. It uses the same
-        /// field codes as Add (TB-02 to TB-16), with TB-18 when no tube is selected.
+        /// field codes as Add (TB-02 to TB-17), with TB-18 when no tube is selected.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -321,29 +322,40 @@ namespace Ixbeto
                 try
                 {   dbl = Convert.ToDouble(txtTubeWidth.Text);  }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Width.", "Error Code: TB-11", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Width.", "Error Code: TB-11", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeHeight.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Height.", "Error Code: TB-12", MessageBoxButtons.OK, MessageBoxIcon.Hand);   return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Height.", "Error Code: TB-12", MessageBoxButtons.OK, MessageBoxIcon.Hand);   con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeThickness.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Thickness.", "Error Code: TB-13", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Thickness.", "Error Code: TB-13", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeWettedPerimeter.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Wetted Perimeter.", "Error Code: TB-14", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Wetted Perimeter.", "Error Code: TB-14", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeOuterPerimeter.Text); }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Outer Perimeter.", "Error Code: TB-15", MessageBoxButtons.OK, MessageBoxIcon.Hand);   return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Outer Perimeter.", "Error Code: TB-15", MessageBoxButtons.OK, MessageBoxIcon.Hand);   con.Close(); return; }
                 try
                 {   dbl = Convert.ToDouble(txtTubeCrossSectionalArea.Text);    }
                 catch (FormatException)
-                {   MessageBox.Show("Please enter a numerical value for the Tube Cross-Sectional Area.", "Error Code: TB-16", MessageBoxButtons.OK, MessageBoxIcon.Hand);    return; }
+                {   MessageBox.Show("Please enter a numerical value for the Tube Cross-Sectional Area.", "Error Code: TB-16", MessageBoxButtons.OK, MessageBoxIcon.Hand);    con.Close(); return; }
                 
-                    
+
+                // A new name that another tube already has is refused, as in Add.
+                SqlCeCommand command = new SqlCeCommand("SELECT * FROM [Tube] where Tube = @Tube AND Tube <> @UpdatedTube", con);
+                command.Parameters.AddWithValue("@Tube", txtTube.Text);
+                command.Parameters.AddWithValue("@UpdatedTube", cmbTube.Text);
+                if (Convert.ToInt32(command.ExecuteScalar()) != 0)
+                {
+                    MessageBox.Show("Tube name already exists in Library.", "Error Code: TB-17", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    con.Close();
+                    return;
+                }
+
                 SqlCeCommand command1 = new SqlCeCommand("UPDATE [Tube] SET Tube = @Tube, TubeMaterial = @TubeMaterial, TubeType = @TubeType, TubeWidth = @TubeWidth, TubeHeight = @TubeHeight, TubeThickness = @TubeThickness, TubeWettedPerimeter = @TubeWettedPerimeter, TubeOuterPerimeter = @TubeOuterPerimeter, TubeCrossSectionalArea = @TubeCrossSectionalArea WHERE Tube = @UpdatedTube", con);
                 // @UpdatedTube is the name the row is stored under now, and @Tube is the name
                 // typed in the box. They differ only when the tube is being renamed. cmbTube.Text
@@ -406,9 +418,9 @@ namespace Ixbeto
                     cmbTube.Items.Add(dr3[1].ToString());
                 }
                 MessageBox.Show("Tube has been edited in the Library.", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
-                con.Close();
             }
+
+            con.Close();
         }
 
         /// <summary>
@@ -483,11 +495,12 @@ namespace Ixbeto
                 }
                 else if (dialogResult == DialogResult.No)
                 {
+                    con.Close();
                     return;
                 }
-                
-                con.Close();
             }
+            
+            con.Close();
 
         }
     }
