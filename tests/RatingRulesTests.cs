@@ -109,7 +109,7 @@ namespace Ixbeto.Tests
             r.CoolantHeatTransferCoefficient = 5000; r.CoolingAirHeatTransferCoefficient = 100;
             r.CoolantMassFlowRate = 1.718; r.CoolantSpecificHeatCapacity = 3544; r.CoolantHeatCapacity_();
             r.CoolingAirMassFlowRate = 1.474; r.CoolingAirSpecificHeatCapacity = 1007; r.CoolingAirHeatCapacity_();
-            r.CoolingAirFinEfficiency_(); r.CoolingAirSurfaceEfficiency_(); r.OverallThermalResistance_();
+            r.CoolingAirFinEfficiency_(); r.CoolingAirSurfaceEfficiency_(); r.OverallThermalConductance_();
             r.MinimumHeatCapacity_(); r.MaximumHeatCapacity_(); r.HeatCapacityRatio_(); r.NumberOfTransferUnits_(); r.Effectiveness_();
             double q = r.HeatRejection_();
 

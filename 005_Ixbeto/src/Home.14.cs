@@ -1326,7 +1326,7 @@ namespace Ixbeto
 															RadiatorObj.CoolingAirHeatTransferCoefficient = RadiatorObj.CoolingAirHeatTransferCoefficient_();
 															RadiatorObj.CoolingAirFinEfficiency = RadiatorObj.CoolingAirFinEfficiency_();
 															RadiatorObj.CoolingAirSurfaceEfficiency = RadiatorObj.CoolingAirSurfaceEfficiency_();
-															RadiatorObj.OverallThermalResistance = RadiatorObj.OverallThermalResistance_();
+															RadiatorObj.OverallThermalConductance = RadiatorObj.OverallThermalConductance_();
 															RadiatorObj.MinimumHeatCapacity = RadiatorObj.MinimumHeatCapacity_();
 															RadiatorObj.MaximumHeatCapacity = RadiatorObj.MaximumHeatCapacity_();
 															RadiatorObj.HeatCapacityRatio = RadiatorObj.HeatCapacityRatio_();

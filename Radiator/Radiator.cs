@@ -4,7 +4,7 @@ namespace Radiator
 {
     public class Radiator
     {
-        private const double universalgasconstant = 287.04;
+        private const double specificgasconstant = 287.04;
         private string filename;
         private string notes;
         private string core;
@@ -109,7 +109,7 @@ namespace Radiator
         private double coolingairheattransfercoefficient;
         private double coolingairfinefficiency;
         private double coolingairsurfaceefficiency;
-        private double overallthermalresistance;
+        private double overallthermalconductance;
         private double minimumheatcapacity;
         private double maximumheatcapacity;
         private double heatcapacityratio;
@@ -269,7 +269,7 @@ namespace Radiator
         public double CoolingAirHeatTransferCoefficient { get { return coolingairheattransfercoefficient; } set { coolingairheattransfercoefficient = value; } }
         public double CoolingAirFinEfficiency { get { return coolingairfinefficiency; } set { coolingairfinefficiency = value; } }
         public double CoolingAirSurfaceEfficiency { get { return coolingairsurfaceefficiency; } set { coolingairsurfaceefficiency = value; } }
-        public double OverallThermalResistance { get { return overallthermalresistance; } set { overallthermalresistance = value; } }
+        public double OverallThermalConductance { get { return overallthermalconductance; } set { overallthermalconductance = value; } }
         public double MinimumHeatCapacity { get { return minimumheatcapacity; } set { minimumheatcapacity = value; } }
         public double MaximumHeatCapacity { get { return maximumheatcapacity; } set { maximumheatcapacity = value; } }
         public double HeatCapacityRatio { get { return heatcapacityratio; } set { heatcapacityratio = value; } }
@@ -297,15 +297,15 @@ namespace Radiator
         public double EffectOfNumberOfPassesOnCoreHeight_()
         {
             // Multiply core height by number of passes
-            if (numberofpasses == 1)//condition considered true if the next statement executes
+            if (numberofpasses == 1)
                 coreheight *= 1;
-            else if (numberofpasses == 2)//condition considered true if the next statement executes
+            else if (numberofpasses == 2)
                 coreheight *= 2;
-            else if (numberofpasses == 3)//condition considered true if the next statement executes
+            else if (numberofpasses == 3)
                 coreheight *= 3;
-            else if (numberofpasses == 4)//condition considered true if the next statement executes
+            else if (numberofpasses == 4)
                 coreheight *= 4;
-            else if (numberofpasses == 5)//condition considered true if the next statement executes
+            else if (numberofpasses == 5)
                 coreheight *= 5;
             return coreheight;
         }
@@ -317,15 +317,15 @@ namespace Radiator
         public double EffectOfNumberOfPassesOnCoreWidth_()
         {
             // Divide core width by number of passes
-            if (numberofpasses == 1)//condition considered true if the next statement executes
+            if (numberofpasses == 1)
                 enteredcorewidth /= 1;
-            else if (numberofpasses == 2)//condition considered true if the next statement executes
+            else if (numberofpasses == 2)
                 enteredcorewidth /= 2;
-            else if (numberofpasses == 3)//condition considered true if the next statement executes
+            else if (numberofpasses == 3)
                 enteredcorewidth /= 3;
-            else if (numberofpasses == 4)//condition considered true if the next statement executes
+            else if (numberofpasses == 4)
                 enteredcorewidth /= 4;
-            else if (numberofpasses == 5)//condition considered true if the next statement executes
+            else if (numberofpasses == 5)
                 enteredcorewidth /= 5;
             return enteredcorewidth;
         }
@@ -400,7 +400,7 @@ namespace Radiator
         }
         /// <summary>
         /// Uses the outer perimeter, while TubeHeatTransferArea_ uses the wetted one. The two areas
-        /// are paired with their own resistances in OverallThermalResistance_.
+        /// are paired with their own resistances in OverallThermalConductance_.
         /// </summary>
         public double TubeWallConductionArea_()
         {
@@ -449,7 +449,7 @@ namespace Radiator
         }
         /// <summary>
         /// Total air-side area is the tube outer surface plus the fin surface. It is used in the
-        /// air hydraulic diameter, the surface efficiency and the thermal resistance.
+        /// air hydraulic diameter, the surface efficiency and the overall conductance.
         /// </summary>
         public double FinHeatTransferArea_()
         {
@@ -807,8 +807,8 @@ namespace Radiator
         /// </summary>
         public double CoolingAirFinEfficiency_()
         {
-            double a = Math.Pow(2 * coolingairheattransfercoefficient / finthermalconductivity / finthickness, 0.5) * (finlength / 2);
-            coolingairfinefficiency = Math.Tanh(a) / a;
+            double ml = Math.Pow(2 * coolingairheattransfercoefficient / finthermalconductivity / finthickness, 0.5) * (finlength / 2);
+            coolingairfinefficiency = Math.Tanh(ml) / ml;
             return coolingairfinefficiency;
         }
         /// <summary>
@@ -822,14 +822,14 @@ namespace Radiator
             return coolingairsurfaceefficiency;
         }
         /// <summary>
-        /// Despite the name, this stores the reciprocal of the summed air-film, tube-wall and
-        /// coolant-film resistances, the overall conductance UA. NumberOfTransferUnits_ divides it
+        /// Stores the reciprocal of the summed air-film, tube-wall and coolant-film resistances,
+        /// the overall conductance UA. NumberOfTransferUnits_ divides it
         /// by the minimum heat capacity rate.
         /// </summary>
-        public double OverallThermalResistance_()
+        public double OverallThermalConductance_()
         {
-            overallthermalresistance = 1 / (1 / coolingairsurfaceefficiency / coolingairheattransfercoefficient / finheattransferarea + tubethickness / tubethermalconductivity / tubewallconductionarea + 1 / coolantheattransfercoefficient / tubeheattransferarea);
-            return overallthermalresistance;
+            overallthermalconductance = 1 / (1 / coolingairsurfaceefficiency / coolingairheattransfercoefficient / finheattransferarea + tubethickness / tubethermalconductivity / tubewallconductionarea + 1 / coolantheattransfercoefficient / tubeheattransferarea);
+            return overallthermalconductance;
         }
         /// <summary>
         /// When both capacity rates are exactly equal, neither branch runs, and the field keeps its
@@ -837,11 +837,11 @@ namespace Radiator
         /// </summary>
         public double MinimumHeatCapacity_()
         {
-            if (coolingairheatcapacity < coolantheatcapacity)//condition considered true if the next statement executes
+            if (coolingairheatcapacity < coolantheatcapacity)
             {
                 minimumheatcapacity = coolingairheatcapacity;
             }
-            else if (coolantheatcapacity < coolingairheatcapacity)//condition considered true if the next statement executes
+            else if (coolantheatcapacity < coolingairheatcapacity)
             {
                 minimumheatcapacity = coolantheatcapacity;
             }
@@ -853,11 +853,11 @@ namespace Radiator
         /// </summary>
         public double MaximumHeatCapacity_()
         {
-            if (coolingairheatcapacity > coolantheatcapacity)//condition considered true if the next statement executes
+            if (coolingairheatcapacity > coolantheatcapacity)
             {
                 maximumheatcapacity = coolingairheatcapacity;
             }
-            else if (coolantheatcapacity > coolingairheatcapacity)//condition considered true if the next statement executes
+            else if (coolantheatcapacity > coolingairheatcapacity)
             {
                 maximumheatcapacity = coolantheatcapacity;
             }
@@ -874,7 +874,7 @@ namespace Radiator
         }
         public double NumberOfTransferUnits_()
         {
-            numberoftransferunits = overallthermalresistance / minimumheatcapacity;
+            numberoftransferunits = overallthermalconductance / minimumheatcapacity;
             return numberoftransferunits;
         }
         /// <summary>
@@ -927,27 +927,27 @@ namespace Radiator
         {
             // Outlet air density from the ideal-gas law, with R = 287.04 for air and the
             // temperature converted from Celsius to kelvin.
-            double a = coolingairoffpressure / universalgasconstant / (coolingairofftemperature + 273.15);
+            double coolingairoffdensity = coolingairoffpressure / specificgasconstant / (coolingairofftemperature + 273.15);
             // Mean specific volume of the air, taken as the average of the inlet and outlet
             // specific volumes.
-            double b = 0.5 * ((1 / coolingairdensity) + (1 / a));
+            double meanspecificvolume = 0.5 * ((1 / coolingairdensity) + (1 / coolingairoffdensity));
             // Polynomial in sigma for the entrance contraction coefficient Kc.
-            double c = -1.7565 * Math.Pow(finfreeflowarearatio, 6) + 4.7087 * Math.Pow(finfreeflowarearatio, 5) - 4.2598 * Math.Pow(finfreeflowarearatio, 4) + 1.2372 * Math.Pow(finfreeflowarearatio, 3)
+            double contractioncoefficient = -1.7565 * Math.Pow(finfreeflowarearatio, 6) + 4.7087 * Math.Pow(finfreeflowarearatio, 5) - 4.2598 * Math.Pow(finfreeflowarearatio, 4) + 1.2372 * Math.Pow(finfreeflowarearatio, 3)
                 - 0.2475 * Math.Pow(finfreeflowarearatio, 2) - 0.0923 * finfreeflowarearatio + 0.4101;
             // Polynomial in sigma for the exit expansion coefficient Ke.
-            double d = 0.9563 * Math.Pow(finfreeflowarearatio, 2) - 1.9613 * finfreeflowarearatio + 1.0019;
+            double expansioncoefficient = 0.9563 * Math.Pow(finfreeflowarearatio, 2) - 1.9613 * finfreeflowarearatio + 1.0019;
             // Entrance term: 1 - sigma^2 + Kc.
-            double e = 1 - Math.Pow(finfreeflowarearatio, 2) + c;
+            double entranceterm = 1 - Math.Pow(finfreeflowarearatio, 2) + contractioncoefficient;
             // Acceleration term: 2 * (rho_in / rho_out - 1). It is positive when the air heats up
             // and becomes less dense.
-            double f = 2 * (coolingairdensity / a - 1);
+            double accelerationterm = 2 * (coolingairdensity / coolingairoffdensity - 1);
             // Friction term with f * L / rh, where rh is a quarter of the hydraulic diameter,
             // scaled by the mean-to-inlet specific volume ratio.
-            double g = coolingairffactor * coredepth / (finhydraulicdiameter / 4) * coolingairdensity * b;
+            double frictionterm = coolingairffactor * coredepth / (finhydraulicdiameter / 4) * coolingairdensity * meanspecificvolume;
             // Exit recovery term: (1 - sigma^2 - Ke) * rho_in / rho_out. It is subtracted from the
             // total.
-            double h = (1 - Math.Pow(finfreeflowarearatio, 2) - d) * coolingairdensity / a;
-            coolingairpressuredrop = Math.Pow(coolingairmassvelocity, 2) / 2 / coolingairdensity * (e + f + g - h);
+            double exitterm = (1 - Math.Pow(finfreeflowarearatio, 2) - expansioncoefficient) * coolingairdensity / coolingairoffdensity;
+            coolingairpressuredrop = Math.Pow(coolingairmassvelocity, 2) / 2 / coolingairdensity * (entranceterm + accelerationterm + frictionterm - exitterm);
             return coolingairpressuredrop;
         }
     }
