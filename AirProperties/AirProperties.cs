@@ -4,7 +4,7 @@ namespace AirProperties
 {
 	public class AirProperties
 	{
-		private const Double universalgasconstant = 287.04;
+		private const Double specificgasconstant = 287.04;
 
 		private double airontemperature;
 		public double AirOnTemperature
@@ -31,7 +31,7 @@ namespace AirProperties
 		public double Density() {
 			// Ideal gas law with pressure in Pa and temperature in K, e.g. 101325 / 287.04 /
 			// 293.15 ≈ 1.204 kg/m³. Zero temperature divides by zero.
-			density = pressure / universalgasconstant / airontemperature;
+			density = pressure / specificgasconstant / airontemperature;
 			return density;
 		}
 
