@@ -64,16 +64,16 @@ namespace Units
             // Only 0 to 9 are handled. A negative count or one above 9 skips rounding and returns
             // the value unrounded. Math.Round with no MidpointRounding argument rounds halves to
             // even, so 2.5 with 0 places gives 2 and 3.5 gives 4.
-            if (length_decimalplace == 0) { length_result = (double)Math.Round(length_result, 0); }
-            else if (length_decimalplace == 1) { length_result = (double)Math.Round(length_result, 1); }
-            else if (length_decimalplace == 2) { length_result = (double)Math.Round(length_result, 2); }
-            else if (length_decimalplace == 3) { length_result = (double)Math.Round(length_result, 3); }
-            else if (length_decimalplace == 4) { length_result = (double)Math.Round(length_result, 4); }
-            else if (length_decimalplace == 5) { length_result = (double)Math.Round(length_result, 5); }
-            else if (length_decimalplace == 6) { length_result = (double)Math.Round(length_result, 6); }
-            else if (length_decimalplace == 7) { length_result = (double)Math.Round(length_result, 7); }
-            else if (length_decimalplace == 8) { length_result = (double)Math.Round(length_result, 8); }
-            else if (length_decimalplace == 9) { length_result = (double)Math.Round(length_result, 9); }
+            if (length_decimalplace == 0) { length_result = Math.Round(length_result, 0); }
+            else if (length_decimalplace == 1) { length_result = Math.Round(length_result, 1); }
+            else if (length_decimalplace == 2) { length_result = Math.Round(length_result, 2); }
+            else if (length_decimalplace == 3) { length_result = Math.Round(length_result, 3); }
+            else if (length_decimalplace == 4) { length_result = Math.Round(length_result, 4); }
+            else if (length_decimalplace == 5) { length_result = Math.Round(length_result, 5); }
+            else if (length_decimalplace == 6) { length_result = Math.Round(length_result, 6); }
+            else if (length_decimalplace == 7) { length_result = Math.Round(length_result, 7); }
+            else if (length_decimalplace == 8) { length_result = Math.Round(length_result, 8); }
+            else if (length_decimalplace == 9) { length_result = Math.Round(length_result, 9); }
             return length_result;
         }
 
@@ -125,16 +125,16 @@ namespace Units
         /// </summary>
         public double Area_DecimalPlace_()
         {
-            if (area_decimalplace == 0) { area_result = (double)Math.Round(area_result, 0); }
-            else if (area_decimalplace == 1) { area_result = (double)Math.Round(area_result, 1); }
-            else if (area_decimalplace == 2) { area_result = (double)Math.Round(area_result, 2); }
-            else if (area_decimalplace == 3) { area_result = (double)Math.Round(area_result, 3); }
-            else if (area_decimalplace == 4) { area_result = (double)Math.Round(area_result, 4); }
-            else if (area_decimalplace == 5) { area_result = (double)Math.Round(area_result, 5); }
-            else if (area_decimalplace == 6) { area_result = (double)Math.Round(area_result, 6); }
-            else if (area_decimalplace == 7) { area_result = (double)Math.Round(area_result, 7); }
-            else if (area_decimalplace == 8) { area_result = (double)Math.Round(area_result, 8); }
-            else if (area_decimalplace == 9) { area_result = (double)Math.Round(area_result, 9); }
+            if (area_decimalplace == 0) { area_result = Math.Round(area_result, 0); }
+            else if (area_decimalplace == 1) { area_result = Math.Round(area_result, 1); }
+            else if (area_decimalplace == 2) { area_result = Math.Round(area_result, 2); }
+            else if (area_decimalplace == 3) { area_result = Math.Round(area_result, 3); }
+            else if (area_decimalplace == 4) { area_result = Math.Round(area_result, 4); }
+            else if (area_decimalplace == 5) { area_result = Math.Round(area_result, 5); }
+            else if (area_decimalplace == 6) { area_result = Math.Round(area_result, 6); }
+            else if (area_decimalplace == 7) { area_result = Math.Round(area_result, 7); }
+            else if (area_decimalplace == 8) { area_result = Math.Round(area_result, 8); }
+            else if (area_decimalplace == 9) { area_result = Math.Round(area_result, 9); }
             return area_result;
         }
 
@@ -181,16 +181,16 @@ namespace Units
         /// </summary>
         public double Mass_DecimalPlace_()
         {
-            if (mass_decimalplace == 0) { mass_result = (double)Math.Round(mass_result, 0); }
-            else if (mass_decimalplace == 1) { mass_result = (double)Math.Round(mass_result, 1); }
-            else if (mass_decimalplace == 2) { mass_result = (double)Math.Round(mass_result, 2); }
-            else if (mass_decimalplace == 3) { mass_result = (double)Math.Round(mass_result, 3); }
-            else if (mass_decimalplace == 4) { mass_result = (double)Math.Round(mass_result, 4); }
-            else if (mass_decimalplace == 5) { mass_result = (double)Math.Round(mass_result, 5); }
-            else if (mass_decimalplace == 6) { mass_result = (double)Math.Round(mass_result, 6); }
-            else if (mass_decimalplace == 7) { mass_result = (double)Math.Round(mass_result, 7); }
-            else if (mass_decimalplace == 8) { mass_result = (double)Math.Round(mass_result, 8); }
-            else if (mass_decimalplace == 9) { mass_result = (double)Math.Round(mass_result, 9); }
+            if (mass_decimalplace == 0) { mass_result = Math.Round(mass_result, 0); }
+            else if (mass_decimalplace == 1) { mass_result = Math.Round(mass_result, 1); }
+            else if (mass_decimalplace == 2) { mass_result = Math.Round(mass_result, 2); }
+            else if (mass_decimalplace == 3) { mass_result = Math.Round(mass_result, 3); }
+            else if (mass_decimalplace == 4) { mass_result = Math.Round(mass_result, 4); }
+            else if (mass_decimalplace == 5) { mass_result = Math.Round(mass_result, 5); }
+            else if (mass_decimalplace == 6) { mass_result = Math.Round(mass_result, 6); }
+            else if (mass_decimalplace == 7) { mass_result = Math.Round(mass_result, 7); }
+            else if (mass_decimalplace == 8) { mass_result = Math.Round(mass_result, 8); }
+            else if (mass_decimalplace == 9) { mass_result = Math.Round(mass_result, 9); }
             return mass_result;
         }
 
@@ -242,16 +242,16 @@ namespace Units
         /// </summary>
         public double Volume_DecimalPlace_()
         {
-            if (volume_decimalplace == 0) { volume_result = (double)Math.Round(volume_result, 0); }
-            else if (volume_decimalplace == 1) { volume_result = (double)Math.Round(volume_result, 1); }
-            else if (volume_decimalplace == 2) { volume_result = (double)Math.Round(volume_result, 2); }
-            else if (volume_decimalplace == 3) { volume_result = (double)Math.Round(volume_result, 3); }
-            else if (volume_decimalplace == 4) { volume_result = (double)Math.Round(volume_result, 4); }
-            else if (volume_decimalplace == 5) { volume_result = (double)Math.Round(volume_result, 5); }
-            else if (volume_decimalplace == 6) { volume_result = (double)Math.Round(volume_result, 6); }
-            else if (volume_decimalplace == 7) { volume_result = (double)Math.Round(volume_result, 7); }
-            else if (volume_decimalplace == 8) { volume_result = (double)Math.Round(volume_result, 8); }
-            else if (volume_decimalplace == 9) { volume_result = (double)Math.Round(volume_result, 9); }
+            if (volume_decimalplace == 0) { volume_result = Math.Round(volume_result, 0); }
+            else if (volume_decimalplace == 1) { volume_result = Math.Round(volume_result, 1); }
+            else if (volume_decimalplace == 2) { volume_result = Math.Round(volume_result, 2); }
+            else if (volume_decimalplace == 3) { volume_result = Math.Round(volume_result, 3); }
+            else if (volume_decimalplace == 4) { volume_result = Math.Round(volume_result, 4); }
+            else if (volume_decimalplace == 5) { volume_result = Math.Round(volume_result, 5); }
+            else if (volume_decimalplace == 6) { volume_result = Math.Round(volume_result, 6); }
+            else if (volume_decimalplace == 7) { volume_result = Math.Round(volume_result, 7); }
+            else if (volume_decimalplace == 8) { volume_result = Math.Round(volume_result, 8); }
+            else if (volume_decimalplace == 9) { volume_result = Math.Round(volume_result, 9); }
             return volume_result;
         }
 
@@ -297,16 +297,16 @@ namespace Units
         /// </summary>
         public double CoolantTemperature_DecimalPlace_()
         {
-            if (coolanttemperature_decimalplace == 0) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 0); }
-            else if (coolanttemperature_decimalplace == 1) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 1); }
-            else if (coolanttemperature_decimalplace == 2) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 2); }
-            else if (coolanttemperature_decimalplace == 3) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 3); }
-            else if (coolanttemperature_decimalplace == 4) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 4); }
-            else if (coolanttemperature_decimalplace == 5) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 5); }
-            else if (coolanttemperature_decimalplace == 6) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 6); }
-            else if (coolanttemperature_decimalplace == 7) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 7); }
-            else if (coolanttemperature_decimalplace == 8) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 8); }
-            else if (coolanttemperature_decimalplace == 9) { coolanttemperature_result = (double)Math.Round(coolanttemperature_result, 9); }
+            if (coolanttemperature_decimalplace == 0) { coolanttemperature_result = Math.Round(coolanttemperature_result, 0); }
+            else if (coolanttemperature_decimalplace == 1) { coolanttemperature_result = Math.Round(coolanttemperature_result, 1); }
+            else if (coolanttemperature_decimalplace == 2) { coolanttemperature_result = Math.Round(coolanttemperature_result, 2); }
+            else if (coolanttemperature_decimalplace == 3) { coolanttemperature_result = Math.Round(coolanttemperature_result, 3); }
+            else if (coolanttemperature_decimalplace == 4) { coolanttemperature_result = Math.Round(coolanttemperature_result, 4); }
+            else if (coolanttemperature_decimalplace == 5) { coolanttemperature_result = Math.Round(coolanttemperature_result, 5); }
+            else if (coolanttemperature_decimalplace == 6) { coolanttemperature_result = Math.Round(coolanttemperature_result, 6); }
+            else if (coolanttemperature_decimalplace == 7) { coolanttemperature_result = Math.Round(coolanttemperature_result, 7); }
+            else if (coolanttemperature_decimalplace == 8) { coolanttemperature_result = Math.Round(coolanttemperature_result, 8); }
+            else if (coolanttemperature_decimalplace == 9) { coolanttemperature_result = Math.Round(coolanttemperature_result, 9); }
             return coolanttemperature_result;
         }
 
@@ -360,16 +360,16 @@ namespace Units
         /// </summary>
         public double CoolantPressure_DecimalPlace_()
         {
-            if (coolantpressure_decimalplace == 0) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 0); }
-            else if (coolantpressure_decimalplace == 1) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 1); }
-            else if (coolantpressure_decimalplace == 2) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 2); }
-            else if (coolantpressure_decimalplace == 3) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 3); }
-            else if (coolantpressure_decimalplace == 4) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 4); }
-            else if (coolantpressure_decimalplace == 5) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 5); }
-            else if (coolantpressure_decimalplace == 6) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 6); }
-            else if (coolantpressure_decimalplace == 7) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 7); }
-            else if (coolantpressure_decimalplace == 8) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 8); }
-            else if (coolantpressure_decimalplace == 9) { coolantpressure_result = (double)Math.Round(coolantpressure_result, 9); }
+            if (coolantpressure_decimalplace == 0) { coolantpressure_result = Math.Round(coolantpressure_result, 0); }
+            else if (coolantpressure_decimalplace == 1) { coolantpressure_result = Math.Round(coolantpressure_result, 1); }
+            else if (coolantpressure_decimalplace == 2) { coolantpressure_result = Math.Round(coolantpressure_result, 2); }
+            else if (coolantpressure_decimalplace == 3) { coolantpressure_result = Math.Round(coolantpressure_result, 3); }
+            else if (coolantpressure_decimalplace == 4) { coolantpressure_result = Math.Round(coolantpressure_result, 4); }
+            else if (coolantpressure_decimalplace == 5) { coolantpressure_result = Math.Round(coolantpressure_result, 5); }
+            else if (coolantpressure_decimalplace == 6) { coolantpressure_result = Math.Round(coolantpressure_result, 6); }
+            else if (coolantpressure_decimalplace == 7) { coolantpressure_result = Math.Round(coolantpressure_result, 7); }
+            else if (coolantpressure_decimalplace == 8) { coolantpressure_result = Math.Round(coolantpressure_result, 8); }
+            else if (coolantpressure_decimalplace == 9) { coolantpressure_result = Math.Round(coolantpressure_result, 9); }
             return coolantpressure_result;
         }
 
@@ -424,16 +424,16 @@ namespace Units
         /// </summary>
         public double CoolantPressureDrop_DecimalPlace_()
         {
-            if (coolantpressuredrop_decimalplace == 0) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 0); }
-            else if (coolantpressuredrop_decimalplace == 1) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 1); }
-            else if (coolantpressuredrop_decimalplace == 2) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 2); }
-            else if (coolantpressuredrop_decimalplace == 3) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 3); }
-            else if (coolantpressuredrop_decimalplace == 4) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 4); }
-            else if (coolantpressuredrop_decimalplace == 5) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 5); }
-            else if (coolantpressuredrop_decimalplace == 6) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 6); }
-            else if (coolantpressuredrop_decimalplace == 7) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 7); }
-            else if (coolantpressuredrop_decimalplace == 8) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 8); }
-            else if (coolantpressuredrop_decimalplace == 9) { coolantpressuredrop_result = (double)Math.Round(coolantpressuredrop_result, 9); }
+            if (coolantpressuredrop_decimalplace == 0) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 0); }
+            else if (coolantpressuredrop_decimalplace == 1) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 1); }
+            else if (coolantpressuredrop_decimalplace == 2) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 2); }
+            else if (coolantpressuredrop_decimalplace == 3) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 3); }
+            else if (coolantpressuredrop_decimalplace == 4) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 4); }
+            else if (coolantpressuredrop_decimalplace == 5) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 5); }
+            else if (coolantpressuredrop_decimalplace == 6) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 6); }
+            else if (coolantpressuredrop_decimalplace == 7) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 7); }
+            else if (coolantpressuredrop_decimalplace == 8) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 8); }
+            else if (coolantpressuredrop_decimalplace == 9) { coolantpressuredrop_result = Math.Round(coolantpressuredrop_result, 9); }
             return coolantpressuredrop_result;
         }
 
@@ -489,16 +489,16 @@ namespace Units
         /// </summary>
         public double CoolantVelocity_DecimalPlace_()
         {
-            if (coolantvelocity_decimalplace == 0) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 0); }
-            else if (coolantvelocity_decimalplace == 1) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 1); }
-            else if (coolantvelocity_decimalplace == 2) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 2); }
-            else if (coolantvelocity_decimalplace == 3) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 3); }
-            else if (coolantvelocity_decimalplace == 4) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 4); }
-            else if (coolantvelocity_decimalplace == 5) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 5); }
-            else if (coolantvelocity_decimalplace == 6) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 6); }
-            else if (coolantvelocity_decimalplace == 7) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 7); }
-            else if (coolantvelocity_decimalplace == 8) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 8); }
-            else if (coolantvelocity_decimalplace == 9) { coolantvelocity_result = (double)Math.Round(coolantvelocity_result, 9); }
+            if (coolantvelocity_decimalplace == 0) { coolantvelocity_result = Math.Round(coolantvelocity_result, 0); }
+            else if (coolantvelocity_decimalplace == 1) { coolantvelocity_result = Math.Round(coolantvelocity_result, 1); }
+            else if (coolantvelocity_decimalplace == 2) { coolantvelocity_result = Math.Round(coolantvelocity_result, 2); }
+            else if (coolantvelocity_decimalplace == 3) { coolantvelocity_result = Math.Round(coolantvelocity_result, 3); }
+            else if (coolantvelocity_decimalplace == 4) { coolantvelocity_result = Math.Round(coolantvelocity_result, 4); }
+            else if (coolantvelocity_decimalplace == 5) { coolantvelocity_result = Math.Round(coolantvelocity_result, 5); }
+            else if (coolantvelocity_decimalplace == 6) { coolantvelocity_result = Math.Round(coolantvelocity_result, 6); }
+            else if (coolantvelocity_decimalplace == 7) { coolantvelocity_result = Math.Round(coolantvelocity_result, 7); }
+            else if (coolantvelocity_decimalplace == 8) { coolantvelocity_result = Math.Round(coolantvelocity_result, 8); }
+            else if (coolantvelocity_decimalplace == 9) { coolantvelocity_result = Math.Round(coolantvelocity_result, 9); }
             return coolantvelocity_result;
         }
 
@@ -553,16 +553,16 @@ namespace Units
         /// </summary>
         public double CoolantVolumetricFlowRate_DecimalPlace_()
         {
-            if (coolantvolumetricflowrate_decimalplace == 0) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 0); }
-            else if (coolantvolumetricflowrate_decimalplace == 1) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 1); }
-            else if (coolantvolumetricflowrate_decimalplace == 2) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 2); }
-            else if (coolantvolumetricflowrate_decimalplace == 3) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 3); }
-            else if (coolantvolumetricflowrate_decimalplace == 4) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 4); }
-            else if (coolantvolumetricflowrate_decimalplace == 5) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 5); }
-            else if (coolantvolumetricflowrate_decimalplace == 6) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 6); }
-            else if (coolantvolumetricflowrate_decimalplace == 7) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 7); }
-            else if (coolantvolumetricflowrate_decimalplace == 8) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 8); }
-            else if (coolantvolumetricflowrate_decimalplace == 9) { coolantvolumetricflowrate_result = (double)Math.Round(coolantvolumetricflowrate_result, 9); }
+            if (coolantvolumetricflowrate_decimalplace == 0) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 0); }
+            else if (coolantvolumetricflowrate_decimalplace == 1) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 1); }
+            else if (coolantvolumetricflowrate_decimalplace == 2) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 2); }
+            else if (coolantvolumetricflowrate_decimalplace == 3) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 3); }
+            else if (coolantvolumetricflowrate_decimalplace == 4) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 4); }
+            else if (coolantvolumetricflowrate_decimalplace == 5) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 5); }
+            else if (coolantvolumetricflowrate_decimalplace == 6) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 6); }
+            else if (coolantvolumetricflowrate_decimalplace == 7) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 7); }
+            else if (coolantvolumetricflowrate_decimalplace == 8) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 8); }
+            else if (coolantvolumetricflowrate_decimalplace == 9) { coolantvolumetricflowrate_result = Math.Round(coolantvolumetricflowrate_result, 9); }
             return coolantvolumetricflowrate_result;
         }
 
@@ -611,16 +611,16 @@ namespace Units
         /// </summary>
         public double CoolantMassFlowRate_DecimalPlace_()
         {
-            if (coolantmassflowrate_decimalplace == 0) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 0); }
-            else if (coolantmassflowrate_decimalplace == 1) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 1); }
-            else if (coolantmassflowrate_decimalplace == 2) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 2); }
-            else if (coolantmassflowrate_decimalplace == 3) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 3); }
-            else if (coolantmassflowrate_decimalplace == 4) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 4); }
-            else if (coolantmassflowrate_decimalplace == 5) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 5); }
-            else if (coolantmassflowrate_decimalplace == 6) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 6); }
-            else if (coolantmassflowrate_decimalplace == 7) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 7); }
-            else if (coolantmassflowrate_decimalplace == 8) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 8); }
-            else if (coolantmassflowrate_decimalplace == 9) { coolantmassflowrate_result = (double)Math.Round(coolantmassflowrate_result, 9); }
+            if (coolantmassflowrate_decimalplace == 0) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 0); }
+            else if (coolantmassflowrate_decimalplace == 1) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 1); }
+            else if (coolantmassflowrate_decimalplace == 2) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 2); }
+            else if (coolantmassflowrate_decimalplace == 3) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 3); }
+            else if (coolantmassflowrate_decimalplace == 4) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 4); }
+            else if (coolantmassflowrate_decimalplace == 5) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 5); }
+            else if (coolantmassflowrate_decimalplace == 6) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 6); }
+            else if (coolantmassflowrate_decimalplace == 7) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 7); }
+            else if (coolantmassflowrate_decimalplace == 8) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 8); }
+            else if (coolantmassflowrate_decimalplace == 9) { coolantmassflowrate_result = Math.Round(coolantmassflowrate_result, 9); }
             return coolantmassflowrate_result;
         }
 
@@ -647,16 +647,16 @@ namespace Units
         /// </summary>
         public double CoolantReynoldsNumber_DecimalPlace_()
         {
-            if (coolantreynoldsnumber_decimalplace == 0) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 0); }
-            else if (coolantreynoldsnumber_decimalplace == 1) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 1); }
-            else if (coolantreynoldsnumber_decimalplace == 2) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 2); }
-            else if (coolantreynoldsnumber_decimalplace == 3) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 3); }
-            else if (coolantreynoldsnumber_decimalplace == 4) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 4); }
-            else if (coolantreynoldsnumber_decimalplace == 5) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 5); }
-            else if (coolantreynoldsnumber_decimalplace == 6) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 6); }
-            else if (coolantreynoldsnumber_decimalplace == 7) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 7); }
-            else if (coolantreynoldsnumber_decimalplace == 8) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 8); }
-            else if (coolantreynoldsnumber_decimalplace == 9) { coolantreynoldsnumber_result = (double)Math.Round(coolantreynoldsnumber_result, 9); }
+            if (coolantreynoldsnumber_decimalplace == 0) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 0); }
+            else if (coolantreynoldsnumber_decimalplace == 1) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 1); }
+            else if (coolantreynoldsnumber_decimalplace == 2) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 2); }
+            else if (coolantreynoldsnumber_decimalplace == 3) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 3); }
+            else if (coolantreynoldsnumber_decimalplace == 4) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 4); }
+            else if (coolantreynoldsnumber_decimalplace == 5) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 5); }
+            else if (coolantreynoldsnumber_decimalplace == 6) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 6); }
+            else if (coolantreynoldsnumber_decimalplace == 7) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 7); }
+            else if (coolantreynoldsnumber_decimalplace == 8) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 8); }
+            else if (coolantreynoldsnumber_decimalplace == 9) { coolantreynoldsnumber_result = Math.Round(coolantreynoldsnumber_result, 9); }
             return coolantreynoldsnumber_result;
         }
 
@@ -701,16 +701,16 @@ namespace Units
         /// </summary>
         public double CoolingAirTemperature_DecimalPlace_()
         {
-            if (coolingairtemperature_decimalplace == 0) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 0); }
-            else if (coolingairtemperature_decimalplace == 1) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 1); }
-            else if (coolingairtemperature_decimalplace == 2) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 2); }
-            else if (coolingairtemperature_decimalplace == 3) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 3); }
-            else if (coolingairtemperature_decimalplace == 4) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 4); }
-            else if (coolingairtemperature_decimalplace == 5) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 5); }
-            else if (coolingairtemperature_decimalplace == 6) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 6); }
-            else if (coolingairtemperature_decimalplace == 7) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 7); }
-            else if (coolingairtemperature_decimalplace == 8) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 8); }
-            else if (coolingairtemperature_decimalplace == 9) { coolingairtemperature_result = (double)Math.Round(coolingairtemperature_result, 9); }
+            if (coolingairtemperature_decimalplace == 0) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 0); }
+            else if (coolingairtemperature_decimalplace == 1) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 1); }
+            else if (coolingairtemperature_decimalplace == 2) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 2); }
+            else if (coolingairtemperature_decimalplace == 3) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 3); }
+            else if (coolingairtemperature_decimalplace == 4) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 4); }
+            else if (coolingairtemperature_decimalplace == 5) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 5); }
+            else if (coolingairtemperature_decimalplace == 6) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 6); }
+            else if (coolingairtemperature_decimalplace == 7) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 7); }
+            else if (coolingairtemperature_decimalplace == 8) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 8); }
+            else if (coolingairtemperature_decimalplace == 9) { coolingairtemperature_result = Math.Round(coolingairtemperature_result, 9); }
             return coolingairtemperature_result;
         }
 
@@ -764,16 +764,16 @@ namespace Units
         /// </summary>
         public double CoolingAirPressure_DecimalPlace_()
         {
-            if (coolingairpressure_decimalplace == 0) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 0); }
-            else if (coolingairpressure_decimalplace == 1) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 1); }
-            else if (coolingairpressure_decimalplace == 2) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 2); }
-            else if (coolingairpressure_decimalplace == 3) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 3); }
-            else if (coolingairpressure_decimalplace == 4) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 4); }
-            else if (coolingairpressure_decimalplace == 5) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 5); }
-            else if (coolingairpressure_decimalplace == 6) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 6); }
-            else if (coolingairpressure_decimalplace == 7) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 7); }
-            else if (coolingairpressure_decimalplace == 8) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 8); }
-            else if (coolingairpressure_decimalplace == 9) { coolingairpressure_result = (double)Math.Round(coolingairpressure_result, 9); }
+            if (coolingairpressure_decimalplace == 0) { coolingairpressure_result = Math.Round(coolingairpressure_result, 0); }
+            else if (coolingairpressure_decimalplace == 1) { coolingairpressure_result = Math.Round(coolingairpressure_result, 1); }
+            else if (coolingairpressure_decimalplace == 2) { coolingairpressure_result = Math.Round(coolingairpressure_result, 2); }
+            else if (coolingairpressure_decimalplace == 3) { coolingairpressure_result = Math.Round(coolingairpressure_result, 3); }
+            else if (coolingairpressure_decimalplace == 4) { coolingairpressure_result = Math.Round(coolingairpressure_result, 4); }
+            else if (coolingairpressure_decimalplace == 5) { coolingairpressure_result = Math.Round(coolingairpressure_result, 5); }
+            else if (coolingairpressure_decimalplace == 6) { coolingairpressure_result = Math.Round(coolingairpressure_result, 6); }
+            else if (coolingairpressure_decimalplace == 7) { coolingairpressure_result = Math.Round(coolingairpressure_result, 7); }
+            else if (coolingairpressure_decimalplace == 8) { coolingairpressure_result = Math.Round(coolingairpressure_result, 8); }
+            else if (coolingairpressure_decimalplace == 9) { coolingairpressure_result = Math.Round(coolingairpressure_result, 9); }
             return coolingairpressure_result;
         }
 
@@ -827,16 +827,16 @@ namespace Units
         /// </summary>
         public double CoolingAirPressureDrop_DecimalPlace_()
         {
-            if (coolingairpressuredrop_decimalplace == 0) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 0); }
-            else if (coolingairpressuredrop_decimalplace == 1) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 1); }
-            else if (coolingairpressuredrop_decimalplace == 2) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 2); }
-            else if (coolingairpressuredrop_decimalplace == 3) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 3); }
-            else if (coolingairpressuredrop_decimalplace == 4) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 4); }
-            else if (coolingairpressuredrop_decimalplace == 5) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 5); }
-            else if (coolingairpressuredrop_decimalplace == 6) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 6); }
-            else if (coolingairpressuredrop_decimalplace == 7) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 7); }
-            else if (coolingairpressuredrop_decimalplace == 8) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 8); }
-            else if (coolingairpressuredrop_decimalplace == 9) { coolingairpressuredrop_result = (double)Math.Round(coolingairpressuredrop_result, 9); }
+            if (coolingairpressuredrop_decimalplace == 0) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 0); }
+            else if (coolingairpressuredrop_decimalplace == 1) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 1); }
+            else if (coolingairpressuredrop_decimalplace == 2) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 2); }
+            else if (coolingairpressuredrop_decimalplace == 3) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 3); }
+            else if (coolingairpressuredrop_decimalplace == 4) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 4); }
+            else if (coolingairpressuredrop_decimalplace == 5) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 5); }
+            else if (coolingairpressuredrop_decimalplace == 6) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 6); }
+            else if (coolingairpressuredrop_decimalplace == 7) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 7); }
+            else if (coolingairpressuredrop_decimalplace == 8) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 8); }
+            else if (coolingairpressuredrop_decimalplace == 9) { coolingairpressuredrop_result = Math.Round(coolingairpressuredrop_result, 9); }
             return coolingairpressuredrop_result;
         }
 
@@ -890,16 +890,16 @@ namespace Units
         /// </summary>
         public double CoolingAirVelocity_DecimalPlace_()
         {
-            if (coolingairvelocity_decimalplace == 0) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 0); }
-            else if (coolingairvelocity_decimalplace == 1) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 1); }
-            else if (coolingairvelocity_decimalplace == 2) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 2); }
-            else if (coolingairvelocity_decimalplace == 3) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 3); }
-            else if (coolingairvelocity_decimalplace == 4) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 4); }
-            else if (coolingairvelocity_decimalplace == 5) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 5); }
-            else if (coolingairvelocity_decimalplace == 6) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 6); }
-            else if (coolingairvelocity_decimalplace == 7) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 7); }
-            else if (coolingairvelocity_decimalplace == 8) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 8); }
-            else if (coolingairvelocity_decimalplace == 9) { coolingairvelocity_result = (double)Math.Round(coolingairvelocity_result, 9); }
+            if (coolingairvelocity_decimalplace == 0) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 0); }
+            else if (coolingairvelocity_decimalplace == 1) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 1); }
+            else if (coolingairvelocity_decimalplace == 2) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 2); }
+            else if (coolingairvelocity_decimalplace == 3) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 3); }
+            else if (coolingairvelocity_decimalplace == 4) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 4); }
+            else if (coolingairvelocity_decimalplace == 5) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 5); }
+            else if (coolingairvelocity_decimalplace == 6) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 6); }
+            else if (coolingairvelocity_decimalplace == 7) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 7); }
+            else if (coolingairvelocity_decimalplace == 8) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 8); }
+            else if (coolingairvelocity_decimalplace == 9) { coolingairvelocity_result = Math.Round(coolingairvelocity_result, 9); }
             return coolingairvelocity_result;
         }
 
@@ -955,16 +955,16 @@ namespace Units
         /// </summary>
         public double CoolingAirVolumetricFlowRate_DecimalPlace_()
         {
-            if (coolingairvolumetricflowrate_decimalplace == 0) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 0); }
-            else if (coolingairvolumetricflowrate_decimalplace == 1) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 1); }
-            else if (coolingairvolumetricflowrate_decimalplace == 2) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 2); }
-            else if (coolingairvolumetricflowrate_decimalplace == 3) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 3); }
-            else if (coolingairvolumetricflowrate_decimalplace == 4) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 4); }
-            else if (coolingairvolumetricflowrate_decimalplace == 5) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 5); }
-            else if (coolingairvolumetricflowrate_decimalplace == 6) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 6); }
-            else if (coolingairvolumetricflowrate_decimalplace == 7) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 7); }
-            else if (coolingairvolumetricflowrate_decimalplace == 8) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 8); }
-            else if (coolingairvolumetricflowrate_decimalplace == 9) { coolingairvolumetricflowrate_result = (double)Math.Round(coolingairvolumetricflowrate_result, 9); }
+            if (coolingairvolumetricflowrate_decimalplace == 0) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 0); }
+            else if (coolingairvolumetricflowrate_decimalplace == 1) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 1); }
+            else if (coolingairvolumetricflowrate_decimalplace == 2) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 2); }
+            else if (coolingairvolumetricflowrate_decimalplace == 3) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 3); }
+            else if (coolingairvolumetricflowrate_decimalplace == 4) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 4); }
+            else if (coolingairvolumetricflowrate_decimalplace == 5) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 5); }
+            else if (coolingairvolumetricflowrate_decimalplace == 6) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 6); }
+            else if (coolingairvolumetricflowrate_decimalplace == 7) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 7); }
+            else if (coolingairvolumetricflowrate_decimalplace == 8) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 8); }
+            else if (coolingairvolumetricflowrate_decimalplace == 9) { coolingairvolumetricflowrate_result = Math.Round(coolingairvolumetricflowrate_result, 9); }
             return coolingairvolumetricflowrate_result;
         }
 
@@ -1012,16 +1012,16 @@ namespace Units
         /// </summary>
         public double CoolingAirMassFlowRate_DecimalPlace_()
         {
-            if (coolingairmassflowrate_decimalplace == 0) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 0); }
-            else if (coolingairmassflowrate_decimalplace == 1) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 1); }
-            else if (coolingairmassflowrate_decimalplace == 2) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 2); }
-            else if (coolingairmassflowrate_decimalplace == 3) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 3); }
-            else if (coolingairmassflowrate_decimalplace == 4) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 4); }
-            else if (coolingairmassflowrate_decimalplace == 5) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 5); }
-            else if (coolingairmassflowrate_decimalplace == 6) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 6); }
-            else if (coolingairmassflowrate_decimalplace == 7) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 7); }
-            else if (coolingairmassflowrate_decimalplace == 8) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 8); }
-            else if (coolingairmassflowrate_decimalplace == 9) { coolingairmassflowrate_result = (double)Math.Round(coolingairmassflowrate_result, 9); }
+            if (coolingairmassflowrate_decimalplace == 0) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 0); }
+            else if (coolingairmassflowrate_decimalplace == 1) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 1); }
+            else if (coolingairmassflowrate_decimalplace == 2) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 2); }
+            else if (coolingairmassflowrate_decimalplace == 3) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 3); }
+            else if (coolingairmassflowrate_decimalplace == 4) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 4); }
+            else if (coolingairmassflowrate_decimalplace == 5) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 5); }
+            else if (coolingairmassflowrate_decimalplace == 6) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 6); }
+            else if (coolingairmassflowrate_decimalplace == 7) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 7); }
+            else if (coolingairmassflowrate_decimalplace == 8) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 8); }
+            else if (coolingairmassflowrate_decimalplace == 9) { coolingairmassflowrate_result = Math.Round(coolingairmassflowrate_result, 9); }
             return coolingairmassflowrate_result;
         }
 
@@ -1047,16 +1047,16 @@ namespace Units
         /// </summary>
         public double CoolingAirReynoldsNumber_DecimalPlace_()
         {
-            if (coolingairreynoldsnumber_decimalplace == 0) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 0); }
-            else if (coolingairreynoldsnumber_decimalplace == 1) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 1); }
-            else if (coolingairreynoldsnumber_decimalplace == 2) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 2); }
-            else if (coolingairreynoldsnumber_decimalplace == 3) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 3); }
-            else if (coolingairreynoldsnumber_decimalplace == 4) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 4); }
-            else if (coolingairreynoldsnumber_decimalplace == 5) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 5); }
-            else if (coolingairreynoldsnumber_decimalplace == 6) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 6); }
-            else if (coolingairreynoldsnumber_decimalplace == 7) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 7); }
-            else if (coolingairreynoldsnumber_decimalplace == 8) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 8); }
-            else if (coolingairreynoldsnumber_decimalplace == 9) { coolingairreynoldsnumber_result = (double)Math.Round(coolingairreynoldsnumber_result, 9); }
+            if (coolingairreynoldsnumber_decimalplace == 0) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 0); }
+            else if (coolingairreynoldsnumber_decimalplace == 1) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 1); }
+            else if (coolingairreynoldsnumber_decimalplace == 2) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 2); }
+            else if (coolingairreynoldsnumber_decimalplace == 3) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 3); }
+            else if (coolingairreynoldsnumber_decimalplace == 4) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 4); }
+            else if (coolingairreynoldsnumber_decimalplace == 5) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 5); }
+            else if (coolingairreynoldsnumber_decimalplace == 6) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 6); }
+            else if (coolingairreynoldsnumber_decimalplace == 7) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 7); }
+            else if (coolingairreynoldsnumber_decimalplace == 8) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 8); }
+            else if (coolingairreynoldsnumber_decimalplace == 9) { coolingairreynoldsnumber_result = Math.Round(coolingairreynoldsnumber_result, 9); }
             return coolingairreynoldsnumber_result;
         }
 
@@ -1107,16 +1107,16 @@ namespace Units
         /// </summary>
         public double HeatRejection_DecimalPlace_()
         {
-            if (heatrejection_decimalplace == 0) { heatrejection_result = (double)Math.Round(heatrejection_result, 0); }
-            else if (heatrejection_decimalplace == 1) { heatrejection_result = (double)Math.Round(heatrejection_result, 1); }
-            else if (heatrejection_decimalplace == 2) { heatrejection_result = (double)Math.Round(heatrejection_result, 2); }
-            else if (heatrejection_decimalplace == 3) { heatrejection_result = (double)Math.Round(heatrejection_result, 3); }
-            else if (heatrejection_decimalplace == 4) { heatrejection_result = (double)Math.Round(heatrejection_result, 4); }
-            else if (heatrejection_decimalplace == 5) { heatrejection_result = (double)Math.Round(heatrejection_result, 5); }
-            else if (heatrejection_decimalplace == 6) { heatrejection_result = (double)Math.Round(heatrejection_result, 6); }
-            else if (heatrejection_decimalplace == 7) { heatrejection_result = (double)Math.Round(heatrejection_result, 7); }
-            else if (heatrejection_decimalplace == 8) { heatrejection_result = (double)Math.Round(heatrejection_result, 8); }
-            else if (heatrejection_decimalplace == 9) { heatrejection_result = (double)Math.Round(heatrejection_result, 9); }
+            if (heatrejection_decimalplace == 0) { heatrejection_result = Math.Round(heatrejection_result, 0); }
+            else if (heatrejection_decimalplace == 1) { heatrejection_result = Math.Round(heatrejection_result, 1); }
+            else if (heatrejection_decimalplace == 2) { heatrejection_result = Math.Round(heatrejection_result, 2); }
+            else if (heatrejection_decimalplace == 3) { heatrejection_result = Math.Round(heatrejection_result, 3); }
+            else if (heatrejection_decimalplace == 4) { heatrejection_result = Math.Round(heatrejection_result, 4); }
+            else if (heatrejection_decimalplace == 5) { heatrejection_result = Math.Round(heatrejection_result, 5); }
+            else if (heatrejection_decimalplace == 6) { heatrejection_result = Math.Round(heatrejection_result, 6); }
+            else if (heatrejection_decimalplace == 7) { heatrejection_result = Math.Round(heatrejection_result, 7); }
+            else if (heatrejection_decimalplace == 8) { heatrejection_result = Math.Round(heatrejection_result, 8); }
+            else if (heatrejection_decimalplace == 9) { heatrejection_result = Math.Round(heatrejection_result, 9); }
             return heatrejection_result;
         }
     }
