@@ -71,7 +71,7 @@ namespace Ixbeto
 					try {
 						// SaveCopyAs writes to the chosen path and leaves the open workbook
 						// unnamed.
-						excel_app.ActiveWorkbook.SaveCopyAs(saveFileDialog1.FileName.ToString());
+						excel_app.ActiveWorkbook.SaveCopyAs(saveFileDialog1.FileName);
 					} catch {
 						MessageBox.Show("Please check that Performance Data file is not already open.", "Error Code: ED-03", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;

@@ -144,7 +144,7 @@ namespace Ixbeto
         }
 
 
-        #region File Menu
+        #region Help Menu
 
         /// <summary>
         /// The About dialog is modal and blocks the main form until it closes.

@@ -103,7 +103,7 @@ namespace Ixbeto
                         // The air calculator works in kelvin, and AirOnTemperature is given the
                         // same value as MeanTemperature. The pressure text, checked above, is
                         // parsed on every pass.
-                        air.MeanTemperature = (double)(i); air.AirOnTemperature = air.MeanTemperature; air.Pressure = Convert.ToDouble(txtAmbientPressure.Text);
+                        air.MeanTemperature = i; air.AirOnTemperature = air.MeanTemperature; air.Pressure = Convert.ToDouble(txtAmbientPressure.Text);
                         // Kelvin is converted back to °C for display. For example, 298.15 K shows
                         // as 25.
                         dgvFluidProperties.Rows[Row].Cells[0].Value = Math.Round(air.MeanTemperature - 273.15, 2); dgvFluidProperties.Rows[Row].Cells[1].Value = Math.Round(air.Density(), 3);
@@ -181,7 +181,7 @@ namespace Ixbeto
                     for (double i = -15; i <= 125; i++)
                     {
                         // Coolant properties take °C directly, with no kelvin conversion.
-                        coolant.MeanTemperature = (double)(i);
+                        coolant.MeanTemperature = i;
                         dgvFluidProperties.Rows[Row].Cells[0].Value = Math.Round(coolant.MeanTemperature, 2); dgvFluidProperties.Rows[Row].Cells[1].Value = Math.Round(coolant.Density_Water(), 3);
                         // Cells are addressed by index, so writing column 4 before column 3 does
                         // not change the layout. The indices follow the designer column order:
@@ -233,7 +233,7 @@ namespace Ixbeto
                     int Row = 0;
                     for (double i = -15; i <= 125; i++)
                     {
-                        coolant.MeanTemperature = (double)(i);
+                        coolant.MeanTemperature = i;
                         dgvFluidProperties.Rows[Row].Cells[0].Value = Math.Round(coolant.MeanTemperature, 2); dgvFluidProperties.Rows[Row].Cells[1].Value = Math.Round(coolant.Density_50Glycol(), 3);
                         dgvFluidProperties.Rows[Row].Cells[2].Value = Math.Round(coolant.SpecificHeatCapacity_50Glycol(), 3); dgvFluidProperties.Rows[Row].Cells[4].Value = Math.Round(coolant.DynamicViscosity_50Glycol(), 6);
                         dgvFluidProperties.Rows[Row].Cells[3].Value = Math.Round(coolant.ThermalConductivity_50Glycol(), 4); dgvFluidProperties.Rows[Row].Cells[5].Value = Math.Round(coolant.PrandtlNumber_50Glycol(), 3);
@@ -278,7 +278,7 @@ namespace Ixbeto
                     int Row = 0;
                     for (double i = -15; i <= 125; i++)
                     {
-                        coolant.MeanTemperature = (double)(i);
+                        coolant.MeanTemperature = i;
                         dgvFluidProperties.Rows[Row].Cells[0].Value = Math.Round(coolant.MeanTemperature, 2); dgvFluidProperties.Rows[Row].Cells[1].Value = Math.Round(coolant.Density_40Glycol(), 3);
                         dgvFluidProperties.Rows[Row].Cells[2].Value = Math.Round(coolant.SpecificHeatCapacity_40Glycol(), 3); dgvFluidProperties.Rows[Row].Cells[4].Value = Math.Round(coolant.DynamicViscosity_40Glycol(), 6);
                         dgvFluidProperties.Rows[Row].Cells[3].Value = Math.Round(coolant.ThermalConductivity_40Glycol(), 4); dgvFluidProperties.Rows[Row].Cells[5].Value = Math.Round(coolant.PrandtlNumber_40Glycol(), 3);
@@ -323,7 +323,7 @@ namespace Ixbeto
                     int Row = 0;
                     for (double i = -15; i <= 125; i++)
                     {
-                        coolant.MeanTemperature = (double)(i);
+                        coolant.MeanTemperature = i;
                         dgvFluidProperties.Rows[Row].Cells[0].Value = Math.Round(coolant.MeanTemperature, 2); dgvFluidProperties.Rows[Row].Cells[1].Value = Math.Round(coolant.Density_30Glycol(), 3);
                         dgvFluidProperties.Rows[Row].Cells[2].Value = Math.Round(coolant.SpecificHeatCapacity_30Glycol(), 3); dgvFluidProperties.Rows[Row].Cells[4].Value = Math.Round(coolant.DynamicViscosity_30Glycol(), 6);
                         dgvFluidProperties.Rows[Row].Cells[3].Value = Math.Round(coolant.ThermalConductivity_30Glycol(), 4); dgvFluidProperties.Rows[Row].Cells[5].Value = Math.Round(coolant.PrandtlNumber_30Glycol(), 3);
