@@ -859,7 +859,7 @@ namespace Ixbeto
             this.cmbCoolantFlowRateType.Name = "cmbCoolantFlowRateType";
             this.cmbCoolantFlowRateType.Size = new System.Drawing.Size(150, 23);
             this.cmbCoolantFlowRateType.TabIndex = 3;
-            this.cmbCoolantFlowRateType.SelectedIndexChanged += new System.EventHandler(this.cmbCoolant_FlowRate_SelectedIndexChanged_1);
+            this.cmbCoolantFlowRateType.SelectedIndexChanged += new System.EventHandler(this.cmbCoolantFlowRateType_SelectedIndexChanged);
             // 
             // txtCoolantFlowRate
             // 
@@ -1077,7 +1077,7 @@ namespace Ixbeto
             this.cmbOperatingPoint.Size = new System.Drawing.Size(393, 23);
             this.cmbOperatingPoint.TabIndex = 2;
             this.cmbOperatingPoint.Enabled = false;
-            this.cmbOperatingPoint.SelectedIndexChanged += new System.EventHandler(this.cmbOperatingPoint_SelectedIndexChanged_1);
+            this.cmbOperatingPoint.SelectedIndexChanged += new System.EventHandler(this.cmbOperatingPoint_SelectedIndexChanged);
             // 
             // txtOperatingPoint
             // 

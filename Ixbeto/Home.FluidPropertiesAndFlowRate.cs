@@ -16,7 +16,7 @@ namespace Ixbeto
             frmFluidProperties frmFluidProperties = new frmFluidProperties();
             frmFluidProperties.ShowDialog();
         }
-        private void cmbCoolant_FlowRate_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void cmbCoolantFlowRateType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // DataDirectory must be set before the connection opens so the connection string can
             // resolve the database file under the user's application data folder.

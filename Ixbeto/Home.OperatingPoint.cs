@@ -8,7 +8,7 @@ namespace Ixbeto
 {
     public partial class Home : Form
     {
-        private void cmbOperatingPoint_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void cmbOperatingPoint_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This must run before the connection is created, so that a |DataDirectory| token in
             // the "CS" connection string resolves to the user's roaming application-data folder
