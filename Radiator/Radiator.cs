@@ -803,7 +803,7 @@ namespace Radiator
         /// <summary>
         /// Straight-fin efficiency tanh(mL)/(mL), with m = sqrt(2h / (k t)). L is half the fin
         /// length because each fin spans between two tubes and is cooled from both ends. Example:
-        /// mL = 1 gives tanh(1)/1, about 0.76. An h of 0 makes a = 0 and the result NaN.
+        /// mL = 1 gives tanh(1)/1, about 0.76. An h of 0 makes ml = 0 and the result NaN.
         /// </summary>
         public double CoolingAirFinEfficiency_()
         {
@@ -823,8 +823,8 @@ namespace Radiator
         }
         /// <summary>
         /// Stores the reciprocal of the summed air-film, tube-wall and coolant-film resistances,
-        /// the overall conductance UA. NumberOfTransferUnits_ divides it
-        /// by the minimum heat capacity rate.
+        /// the overall conductance UA. NumberOfTransferUnits_ divides it by the minimum heat
+        /// capacity rate.
         /// </summary>
         public double OverallThermalConductance_()
         {
